@@ -1,0 +1,59 @@
+using UnityEngine;
+
+namespace DravoLix.Common
+{
+    public class ZalvizaAdLogger
+    {
+        public enum ZalvizaAdLogLevel
+        {
+            Debug = 0,
+            Warn,
+            Error,
+            None = int.MaxValue
+        }
+
+        private static ZalvizaAdLogLevel s_LogLevel = ZalvizaAdLogLevel.None;
+
+        public static ZalvizaAdLogLevel LogLevel
+        {
+            set
+            {
+                s_LogLevel = value;
+            }
+        }
+
+        internal static void D(string format, params object[] args)
+        {
+            Log(ZalvizaAdLogLevel.Debug, format, args);
+        }
+
+        internal static void W(string format, params object[] args)
+        {
+            Log(ZalvizaAdLogLevel.Warn, format, args);
+        }
+
+        internal static void E(string format, params object[] args)
+        {
+            Log(ZalvizaAdLogLevel.Error, format, args);
+        }
+
+        private static void Log(ZalvizaAdLogLevel level, string format, params object[] args)
+        {
+            if (level >= s_LogLevel)
+            {
+                switch (level)
+                {
+                    case ZalvizaAdLogLevel.Debug:
+                        Debug.LogFormat(format, args);
+                        break;
+                    case ZalvizaAdLogLevel.Warn:
+                        Debug.LogWarningFormat(format, args);
+                        break;
+                    case ZalvizaAdLogLevel.Error:
+                        Debug.LogErrorFormat(format, args);
+                        break;
+                }
+            }
+        }
+    }
+}
