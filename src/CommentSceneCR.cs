@@ -151,7 +151,7 @@ public class CommentSceneCR : MonoBehaviour, IRecieveFukidashiEvent
         }
 
 
-        if (dc.NowEndingType == EndingType.ED01_HarumiSkin)
+        if (dc.NowEndingType == EndingType.ED01_HoneyMoon)
         {
             ListTalkData.Add(new Page("それと、1番のエンディング到達おめでとう！"));
             ListTalkData.Add(new Page("このエンディングに来れたのは、あなたの愛が本物だからに違いないわね。うふふ！"));

@@ -188,7 +188,7 @@ public static class Constants
             }
             else
             {
-                if (endingConditions.DicRegionStatus[r] == RegionStatus.Flash)
+                if (endingConditions.DicRegionStatus[r] == RegionStatus.Flesh)
                 {
                     flashCount++;
                 }
@@ -1157,7 +1157,7 @@ public static class Constants
             return TargetValue;
         }
 
-        public static float Fitlimit_Penance(int TargetValue)
+        public static float Fitlimit_Penance(float TargetValue)
         {
             TargetValue = (int)FitUpperAndLowerLimits(TargetValue, UpperLimit_Penance, LowerLimit_Penance);
             return TargetValue;

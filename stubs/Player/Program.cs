@@ -1,0 +1,64 @@
+// The host's part (not the game's): loads a scene through the game's scene layouts, runs frames and
+// reads the player's commands from standard input, printing the game's Debug log as it runs.
+using System;
+using System.Globalization;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        string scene = args.Length > 0 ? args[0] : "MainScene";
+        Engine.SceneBuilder = SceneLayouts.Build;
+        SceneManager.LoadScene(scene);
+        if (Engine.LiveCount == 0)
+        {
+            Console.WriteLine("No layout for scene " + scene + ".");
+            return 1;
+        }
+        Engine.Frame();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0 || w[0].StartsWith("#")) continue;
+            Console.WriteLine("> " + line.Trim());
+            try
+            {
+                if (!Run(w)) break;
+            }
+            catch (FormatException)
+            {
+                Console.WriteLine("Bad numbers: " + line);
+            }
+        }
+        PlayerPrefs.Save();
+        return 0;
+    }
+
+    static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+    static bool Run(string[] w)
+    {
+        switch (w[0])
+        {
+            case "wait": Engine.Run(F(w[1])); break;
+            case "click": Engine.Click(); break;
+            case "press":
+                if (!Engine.Press(w[1])) Console.WriteLine("No active, interactable button named " + w[1] + ".");
+                break;
+            case "tap": Engine.Tap(F(w[1]), F(w[2])); break;
+            case "hold": Engine.Hold(F(w[1]), F(w[2]), F(w[3])); break;
+            case "drag": Engine.Drag(F(w[1]), F(w[2]), F(w[3]), F(w[4]), F(w[5])); break;
+            case "show":
+                foreach (string s in Engine.ShowTexts()) Console.WriteLine("  " + s);
+                break;
+            case "quit": return false;
+            default:
+                Console.WriteLine("Commands: wait S, click, press NAME, tap X Y, hold X Y S, drag X1 Y1 X2 Y2 S, show, quit");
+                break;
+        }
+        return true;
+    }
+}

@@ -1,0 +1,144 @@
+// Stand-in for Unity's Animator (parameters kept; animation events registered by a scene layout),
+// audio (AudioSource records what plays), blank sprite, atlas and clip placeholders, SpriteRenderer,
+// ParticleSystem and Canvas.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Animator : Behaviour
+    {
+        // An animation event: when parameter is set to value (null: any), method is called on this
+        // GameObject after seconds (divided by speed). An empty parameter means "when the object wakes".
+        [Serializable]
+        public class Event
+        {
+            public string parameter;
+            public object value;
+            public float seconds;
+            public string method;
+        }
+
+        public List<Event> Events = new List<Event>();
+        public float speed = 1f;
+        readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
+        readonly Dictionary<string, int> _triggers = new Dictionary<string, int>();
+
+        public void AddEvent(string parameter, object value, float seconds, string method)
+        {
+            Events.Add(new Event { parameter = parameter, value = value, seconds = seconds, method = method });
+        }
+
+        internal override void Wake() { if (isActiveAndEnabled) Engine.AnimatorChanged(this, "", null); }
+
+        void Set(string name, object value)
+        {
+            _parameters[name] = value;
+            Engine.AnimatorChanged(this, name, value);
+        }
+
+        public void SetTrigger(string name)
+        {
+            _triggers[name] = TriggerCount(name) + 1;
+            Set(name, true);
+        }
+
+        public void ResetTrigger(string name) { _parameters.Remove(name); }
+        public void SetBool(string name, bool value) { Set(name, value); }
+        public void SetInteger(string name, int value) { Set(name, value); }
+        public void SetFloat(string name, float value) { Set(name, value); }
+        public void Play(string stateName) { Set(stateName, null); }
+        public bool GetBool(string name) { return _parameters.TryGetValue(name, out object v) && v is bool b && b; }
+        public int GetInteger(string name) { return _parameters.TryGetValue(name, out object v) && v is int i ? i : 0; }
+        public int TriggerCount(string name) { return _triggers.TryGetValue(name, out int n) ? n : 0; }
+    }
+
+    // Blank placeholders carrying the name asked for.
+    public class Sprite : Object
+    {
+        public Sprite(string name) { this.name = name; }
+    }
+
+    public class AudioClip : Object
+    {
+        public AudioClip(string name) { this.name = name; }
+    }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public bool loop;
+        public bool mute;
+        public bool playOnAwake;
+        public List<string> Played = new List<string>();
+        bool _playing;
+
+        public bool isPlaying { get { return _playing; } }
+
+        public void Play()
+        {
+            _playing = true;
+            if (clip != null) Played.Add(clip.name);
+        }
+
+        public void PlayOneShot(AudioClip c)
+        {
+            if (c != null) Played.Add(c.name);
+        }
+
+        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
+
+        public void Stop() { _playing = false; }
+
+        public void Pause() { _playing = false; }
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        public int sortingOrder;
+        public string sortingLayerName = "Default";
+    }
+
+    public class SpriteRenderer : Renderer
+    {
+        public Sprite sprite;
+        public Color color = Color.white;
+        public bool flipX, flipY;
+    }
+
+    public class ParticleSystem : Component
+    {
+        public int PlayCount;
+        bool _playing;
+
+        public bool isPlaying { get { return _playing; } }
+
+        public void Play()
+        {
+            PlayCount++;
+            _playing = true;
+        }
+
+        public void Stop() { _playing = false; }
+    }
+
+    public class Canvas : Behaviour
+    {
+        public Camera worldCamera;
+        public int sortingOrder;
+    }
+}
+
+namespace UnityEngine.U2D
+{
+    public class SpriteAtlas : Object
+    {
+        public SpriteAtlas(string name) { this.name = name; }
+
+        public Sprite GetSprite(string name) { return new Sprite(name); }
+
+        public int spriteCount { get { return 0; } }
+    }
+}

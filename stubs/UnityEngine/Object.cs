@@ -1,0 +1,539 @@
+// Stand-in for the Unity engine's object model (UnityEngine.Object, GameObject, Component, Behaviour,
+// MonoBehaviour): components, activity, the life cycle messages found by name, coroutines, Destroy at
+// frame end and Instantiate as a prefab clone. Not Unity: only what the game's scripts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        internal bool _destroyed;
+        string _name;
+
+        public virtual string name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
+
+        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o._destroyed; }
+
+        public static bool operator ==(Object a, Object b)
+        {
+            bool an = IsNull(a), bn = IsNull(b);
+            if (an || bn) return an && bn;
+            return ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b) { return !(a == b); }
+
+        public static implicit operator bool(Object o) { return !IsNull(o); }
+
+        public override bool Equals(object other) { return other is Object o ? this == o : other == null && IsNull(this); }
+
+        public override int GetHashCode() { return GetInstanceID(); }
+
+        public override string ToString() { return name; }
+
+        public static void Destroy(Object obj) { Destroy(obj, 0f); }
+
+        public static void Destroy(Object obj, float t)
+        {
+            if (IsNull(obj)) return;
+            Engine.ScheduleDestroy(obj, t);
+        }
+
+        public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
+
+        public static void DontDestroyOnLoad(Object target)
+        {
+            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
+            if (go != null) go.transform.root.gameObject._dontDestroy = true;
+        }
+
+        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
+
+        public static T Instantiate<T>(T original, Transform parent) where T : Object { return Instantiate(original, parent, false); }
+
+        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
+        {
+            GameObject src = original as GameObject ?? (original as Component).gameObject;
+            T clone = (T)Clone(original, null);
+            GameObject go = clone as GameObject ?? (clone as Component).gameObject;
+            go.transform.SetParent(parent, false);
+            if (worldPositionStays && parent != null) go.transform.position = src.transform.position;
+            return clone;
+        }
+
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            return Instantiate(original, position, rotation, null);
+        }
+
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
+        {
+            T clone = (T)Clone(original, null);
+            GameObject go = clone as GameObject ?? (clone as Component).gameObject;
+            go.transform.SetParent(parent, false);
+            go.transform.position = position;
+            go.transform.rotation = rotation;
+            return clone;
+        }
+
+        public static Object Instantiate(Object original) { return Clone(original, null); }
+
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            foreach (GameObject go in Engine.LiveObjects())
+            {
+                if (!go.activeInHierarchy) continue;
+                foreach (Component c in go._components)
+                    if (c is T t) return t;
+            }
+            return null;
+        }
+
+        // Clones a GameObject tree (or the tree of a component) as Unity clones a prefab: serialized
+        // fields copied, references into the original tree pointing at the clone's own objects.
+        static Object Clone(Object original, object unused)
+        {
+            GameObject srcGo = original as GameObject ?? (original as Component).gameObject;
+            var map = new Dictionary<Object, Object>();
+            GameObject root = CloneTree(srcGo, map);
+            foreach (var pair in map.ToList())
+                if (pair.Key is Component sc) CopyFields(sc, (Component)pair.Value, map);
+            root.name = srcGo.name + "(Clone)";
+            Engine.Register(root);
+            root.WakeTree();
+            return map[original];
+        }
+
+        static GameObject CloneTree(GameObject src, Dictionary<Object, Object> map)
+        {
+            var go = new GameObject(src.name, src.transform is RectTransform ? new[] { typeof(RectTransform) } : new Type[0], false);
+            go._activeSelf = src._activeSelf;
+            go.layer = src.layer;
+            go.tag = src.tag;
+            map[src] = go;
+            map[src.transform] = go.transform;
+            go.transform.localPosition = src.transform.localPosition;
+            go.transform.localRotation = src.transform.localRotation;
+            go.transform.localScale = src.transform.localScale;
+            foreach (Component c in src._components)
+            {
+                if (c is Transform) continue;
+                var nc = (Component)Activator.CreateInstance(c.GetType(), true);
+                nc.gameObject = go;
+                go._components.Add(nc);
+                map[c] = nc;
+            }
+            foreach (Transform child in src.transform._children.ToList())
+            {
+                GameObject cc = CloneTree(child.gameObject, map);
+                cc.transform._parent = go.transform;
+                go.transform._children.Add(cc.transform);
+            }
+            return go;
+        }
+
+        internal static IEnumerable<FieldInfo> SerializedFields(Type t)
+        {
+            for (; t != null && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)))
+                        yield return f;
+        }
+
+        static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
+        {
+            foreach (FieldInfo f in SerializedFields(src.GetType()))
+                f.SetValue(dst, CopyValue(f.GetValue(src), map));
+        }
+
+        static object CopyValue(object v, Dictionary<Object, Object> map)
+        {
+            if (v is Object o) return map.TryGetValue(o, out Object m) ? m : o;
+            if (v is Array a)
+            {
+                Array na = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
+                for (int i = 0; i < a.Length; i++) na.SetValue(CopyValue(a.GetValue(i), map), i);
+                return na;
+            }
+            if (v is IList l && v.GetType().IsGenericType)
+            {
+                var nl = (IList)Activator.CreateInstance(v.GetType());
+                foreach (object e in l) nl.Add(CopyValue(e, map));
+                return nl;
+            }
+            if (v is ICloneable c && !(v is string)) return c.Clone();
+            return v;
+        }
+    }
+
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> _components = new List<Component>();
+        internal bool _activeSelf = true;
+        internal bool _dontDestroy;
+        internal bool _isPrefab;
+        public int layer;
+        public string tag = "Untagged";
+
+        public GameObject() : this("New Game Object") { }
+
+        public GameObject(string name) : this(name, new Type[0]) { }
+
+        public GameObject(string name, params Type[] components) : this(name, components, true) { }
+
+        internal GameObject(string name, Type[] components, bool register)
+        {
+            this.name = name;
+            Transform t = components.Contains(typeof(RectTransform)) ? new RectTransform() : new Transform();
+            t.gameObject = this;
+            _components.Add(t);
+            if (register) Engine.Register(this);
+            foreach (Type c in components)
+                if (c != typeof(RectTransform) && c != typeof(Transform)) AddComponent(c);
+        }
+
+        public Transform transform { get { return (Transform)_components[0]; } }
+
+        public GameObject gameObject { get { return this; } }
+
+        public bool activeSelf { get { return _activeSelf; } }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                for (Transform t = transform; t != null; t = t._parent)
+                    if (!t.gameObject._activeSelf) return false;
+                return true;
+            }
+        }
+
+        // In the running scene: not part of a prefab and not destroyed.
+        internal bool InScene { get { return !_destroyed && !transform.root.gameObject._isPrefab; } }
+
+        public void SetActive(bool value)
+        {
+            if (_activeSelf == value) return;
+            _activeSelf = value;
+            if (value) WakeTree();
+        }
+
+        internal void WakeTree()
+        {
+            if (!InScene || !activeInHierarchy) return;
+            foreach (Component c in _components.ToList()) c.Wake();
+            foreach (Transform child in transform._children.ToList())
+                if (child.gameObject._activeSelf) child.gameObject.WakeTree();
+        }
+
+        public bool CompareTag(string t) { return tag == t; }
+
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(Type type)
+        {
+            if (type == typeof(RectTransform))
+            {
+                if (transform is RectTransform) return transform;
+                var rt = new RectTransform();
+                rt.gameObject = this;
+                rt.TakeOver(transform);
+                _components[0] = rt;
+                return rt;
+            }
+            var c = (Component)Activator.CreateInstance(type, true);
+            c.gameObject = this;
+            _components.Add(c);
+            if (InScene && activeInHierarchy) c.Wake();
+            return c;
+        }
+
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+
+        public Component GetComponent(Type type)
+        {
+            foreach (Component c in _components)
+                if (type.IsInstanceOfType(c) && !c._destroyed) return c;
+            return null;
+        }
+
+        public T[] GetComponents<T>() { return _components.Where(c => c is T && !c._destroyed).Cast<T>().ToArray(); }
+
+        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            T[] all = GetComponentsInChildren<T>(includeInactive);
+            return all.Length > 0 ? all[0] : default(T);
+        }
+
+        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            var list = new List<T>();
+            Collect(this, includeInactive, list);
+            return list.ToArray();
+        }
+
+        static void Collect<T>(GameObject go, bool includeInactive, List<T> list)
+        {
+            if (!includeInactive && !go.activeInHierarchy) return;
+            list.AddRange(go.GetComponents<T>());
+            foreach (Transform child in go.transform._children) Collect(child.gameObject, includeInactive, list);
+        }
+
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = transform; t != null; t = t._parent)
+            {
+                T c = t.gameObject.GetComponent<T>();
+                if (c != null) return c;
+            }
+            return default(T);
+        }
+
+        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+
+        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            bool received = false;
+            foreach (Component c in _components.ToList())
+                if (c is MonoBehaviour mb && !c._destroyed)
+                    received |= mb.Message(methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
+        }
+
+        public static GameObject Find(string name)
+        {
+            return Engine.LiveObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+        }
+
+        public static GameObject FindWithTag(string tag)
+        {
+            return Engine.LiveObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+        }
+    }
+
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+
+        public Transform transform { get { return gameObject.transform; } }
+
+        public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+
+        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+
+        public bool CompareTag(string t) { return gameObject.tag == t; }
+
+        internal virtual void Wake() { }
+
+        public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+
+        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+
+        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
+
+        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
+
+        public T GetComponentInChildren<T>(bool includeInactive) { return gameObject.GetComponentInChildren<T>(includeInactive); }
+
+        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
+
+        public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
+
+        public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
+
+        public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObject.SendMessage(methodName, value, options); }
+    }
+
+    public class Behaviour : Component
+    {
+        [SerializeField] bool _enabled = true;
+
+        public bool enabled
+        {
+            get { return _enabled; }
+            set
+            {
+                if (_enabled == value) return;
+                _enabled = value;
+                if (value && gameObject.InScene && gameObject.activeInHierarchy) Wake();
+            }
+        }
+
+        public bool isActiveAndEnabled { get { return _enabled && !_destroyed && gameObject.activeInHierarchy; } }
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool _awoken, _started;
+        internal readonly List<Coroutine> _coroutines = new List<Coroutine>();
+
+        static readonly Dictionary<(Type, string), MethodInfo> _methods = new Dictionary<(Type, string), MethodInfo>();
+
+        internal static MethodInfo FindMethod(Type type, string name)
+        {
+            if (_methods.TryGetValue((type, name), out MethodInfo m)) return m;
+            for (Type t = type; t != null && m == null; t = t.BaseType)
+                m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                     .FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
+            _methods[(type, name)] = m;
+            return m;
+        }
+
+        // Calls a message by name; true when this behaviour has it.
+        internal bool Message(string name, object arg = null)
+        {
+            MethodInfo m = FindMethod(GetType(), name);
+            if (m == null) return false;
+            object result;
+            try
+            {
+                result = m.Invoke(this, m.GetParameters().Length == 1 ? new[] { arg } : null);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+            if (result is IEnumerator routine) StartCoroutine(routine);
+            return true;
+        }
+
+        internal override void Wake()
+        {
+            if (!isActiveAndEnabled) return;
+            if (!_awoken)
+            {
+                _awoken = true;
+                Message("Awake");
+            }
+            Message("OnEnable");
+        }
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            var c = new Coroutine(this, routine);
+            _coroutines.Add(c);
+            c.Step();
+            return c;
+        }
+
+        public Coroutine StartCoroutine(string methodName)
+        {
+            return StartCoroutine((IEnumerator)FindMethod(GetType(), methodName).Invoke(this, null));
+        }
+
+        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Done = true; }
+
+        public void StopCoroutine(IEnumerator routine)
+        {
+            foreach (Coroutine c in _coroutines) if (c.Routine == routine) c.Done = true;
+        }
+
+        public void StopAllCoroutines() { foreach (Coroutine c in _coroutines) c.Done = true; }
+
+        public void Invoke(string methodName, float time)
+        {
+            StartCoroutine(InvokeLater(methodName, time));
+        }
+
+        IEnumerator InvokeLater(string methodName, float time)
+        {
+            yield return new WaitForSeconds(time);
+            Message(methodName);
+        }
+
+        public void CancelInvoke() { StopAllCoroutines(); }
+
+        public static void print(object message) { Debug.Log(message); }
+    }
+
+    public class YieldInstruction { }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float Seconds;
+        public WaitForSeconds(float seconds) { Seconds = seconds; }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
+
+    // A running coroutine: stepped once a frame after Update, waiting on WaitForSeconds or a nested routine.
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly MonoBehaviour Owner;
+        internal readonly IEnumerator Routine;
+        internal bool Done;
+        float _until = -1f;
+        Coroutine _waitFor;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            Owner = owner;
+            Routine = routine;
+        }
+
+        internal void Step()
+        {
+            if (Done) return;
+            if (_until >= 0f && Time.time < _until - 1e-5f) return;
+            if (_waitFor != null && !_waitFor.Done) return;
+            _until = -1f;
+            _waitFor = null;
+            if (!Routine.MoveNext())
+            {
+                Done = true;
+                return;
+            }
+            object y = Routine.Current;
+            if (y is WaitForSeconds w) _until = Time.time + w.Seconds;
+            else if (y is Coroutine c) _waitFor = c;
+            else if (y is IEnumerator e) _waitFor = Owner.StartCoroutine(e);
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class HideInInspector : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float h) { } }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
+}

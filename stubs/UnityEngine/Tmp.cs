@@ -1,1 +1,0 @@
-namespace UnityEngine { public class Placeholder {} } namespace UnityEngine.UI {} namespace UnityEngine.EventSystems {} namespace UnityEngine.Events {} namespace UnityEngine.U2D {} namespace UnityEngine.SceneManagement {} namespace UnityEngine.Purchasing {} namespace DravoLix.AD {}

@@ -1,0 +1,134 @@
+// Stand-in for Unity's UI (UnityEngine.UI: Graphic, Text, Image, Button), UnityEvent
+// (UnityEngine.Events) and the event system's ExecuteEvents (UnityEngine.EventSystems).
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+
+        public RectTransform rectTransform { get { return transform as RectTransform; } }
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Image : Graphic
+    {
+        public enum Type { Simple, Sliced, Tiled, Filled }
+
+        public Sprite sprite;
+        public float fillAmount = 1f;
+        public Type type;
+    }
+
+    public class Selectable : Behaviour
+    {
+        public bool interactable = true;
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+
+        public ButtonClickedEvent onClick = new ButtonClickedEvent();
+    }
+}
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+
+    public class UnityEvent : ICloneable
+    {
+        List<UnityAction> _calls = new List<UnityAction>();
+
+        public void AddListener(UnityAction call) { _calls.Add(call); }
+        public void RemoveListener(UnityAction call) { _calls.Remove(call); }
+        public void RemoveAllListeners() { _calls.Clear(); }
+        public void Invoke() { foreach (UnityAction c in _calls.ToArray()) c(); }
+
+        public object Clone()
+        {
+            var e = (UnityEvent)MemberwiseClone();
+            e._calls = new List<UnityAction>(_calls);
+            return e;
+        }
+    }
+
+    public class UnityEvent<T0> : ICloneable
+    {
+        List<UnityAction<T0>> _calls = new List<UnityAction<T0>>();
+
+        public void AddListener(UnityAction<T0> call) { _calls.Add(call); }
+        public void RemoveListener(UnityAction<T0> call) { _calls.Remove(call); }
+        public void RemoveAllListeners() { _calls.Clear(); }
+        public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in _calls.ToArray()) c(arg0); }
+
+        public object Clone()
+        {
+            var e = (UnityEvent<T0>)MemberwiseClone();
+            e._calls = new List<UnityAction<T0>>(_calls);
+            return e;
+        }
+    }
+
+    public class UnityEvent<T0, T1> : ICloneable
+    {
+        List<UnityAction<T0, T1>> _calls = new List<UnityAction<T0, T1>>();
+
+        public void AddListener(UnityAction<T0, T1> call) { _calls.Add(call); }
+        public void RemoveListener(UnityAction<T0, T1> call) { _calls.Remove(call); }
+        public void RemoveAllListeners() { _calls.Clear(); }
+        public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> c in _calls.ToArray()) c(arg0, arg1); }
+
+        public object Clone()
+        {
+            var e = (UnityEvent<T0, T1>)MemberwiseClone();
+            e._calls = new List<UnityAction<T0, T1>>(_calls);
+            return e;
+        }
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public interface IEventSystemHandler { }
+
+    public class BaseEventData { }
+
+    public static class ExecuteEvents
+    {
+        public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
+
+        static List<T> Handlers<T>(GameObject target) where T : IEventSystemHandler
+        {
+            var list = new List<T>();
+            if (target == null) return list;
+            foreach (Component c in target._components.ToArray())
+                if (c is T h && (!(c is Behaviour b) || b.isActiveAndEnabled)) list.Add(h);
+            return list;
+        }
+
+        public static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler
+        {
+            return Handlers<T>(go).Count > 0;
+        }
+
+        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
+        {
+            List<T> handlers = Handlers<T>(target);
+            foreach (T h in handlers) functor(h, eventData);
+            return handlers.Count > 0;
+        }
+    }
+}
