@@ -489,6 +489,7 @@ namespace UnityEngine
         internal readonly IEnumerator Routine;
         internal bool Done;
         float _until = -1f;
+        int _frame = -1;
         Coroutine _waitFor;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
@@ -499,11 +500,12 @@ namespace UnityEngine
 
         internal void Step()
         {
-            if (Done) return;
+            if (Done || _frame == Time.frameCount) return;
             if (_until >= 0f && Time.time < _until - 1e-5f) return;
             if (_waitFor != null && !_waitFor.Done) return;
             _until = -1f;
             _waitFor = null;
+            _frame = Time.frameCount;
             if (!Routine.MoveNext())
             {
                 Done = true;
