@@ -10,6 +10,7 @@ namespace UnityEngine
     {
         // An animation event: when parameter is set to value (null: any), method is called on this
         // GameObject after seconds (divided by speed). An empty parameter means "when the object wakes".
+        // With skip, a trigger's event fires only after that many earlier triggers (any name).
         [Serializable]
         public class Event
         {
@@ -17,6 +18,7 @@ namespace UnityEngine
             public object value;
             public float seconds;
             public string method;
+            public int skip;
         }
 
         public List<Event> Events = new List<Event>();
@@ -24,15 +26,19 @@ namespace UnityEngine
         readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
         readonly Dictionary<string, int> _triggers = new Dictionary<string, int>();
 
-        public void AddEvent(string parameter, object value, float seconds, string method)
+        public void AddEvent(string parameter, object value, float seconds, string method, int skip = 0)
         {
-            Events.Add(new Event { parameter = parameter, value = value, seconds = seconds, method = method });
+            Events.Add(new Event { parameter = parameter, value = value, seconds = seconds, method = method, skip = skip });
         }
+
+        internal int TriggersBefore;
 
         internal override void Wake() { if (isActiveAndEnabled) Engine.AnimatorChanged(this, "", null); }
 
+        // A bool or integer that keeps its value makes no transition.
         void Set(string name, object value)
         {
+            if (value != null && _parameters.TryGetValue(name, out object old) && Equals(old, value)) return;
             _parameters[name] = value;
             Engine.AnimatorChanged(this, name, value);
         }
@@ -40,7 +46,9 @@ namespace UnityEngine
         public void SetTrigger(string name)
         {
             _triggers[name] = TriggerCount(name) + 1;
+            _parameters.Remove(name);
             Set(name, true);
+            TriggersBefore++;
         }
 
         public void ResetTrigger(string name) { _parameters.Remove(name); }

@@ -118,7 +118,7 @@ namespace UnityEngine
         {
             _events.RemoveAll(e => ReferenceEquals(e.anim, anim) && e.parameter == parameter);
             foreach (Animator.Event ev in anim.Events)
-                if (ev.parameter == parameter && (ev.value == null || Equals(ev.value, value)))
+                if (ev.parameter == parameter && (ev.value == null || Equals(ev.value, value)) && anim.TriggersBefore >= ev.skip)
                     _events.Add((anim, parameter, Time.time + ev.seconds / Math.Max(anim.speed, 1e-4f), ev.method));
         }
 
@@ -220,37 +220,47 @@ namespace UnityEngine
             Frame();
         }
 
+        // Presses the button drawn on top (the last in hierarchy order) under a Canvas.
         public static bool Press(string name)
         {
-            foreach (GameObject go in LiveObjects())
+            UI.Button pressed = null;
+            foreach (GameObject go in Hierarchy())
             {
-                if (go.name != name || !go.activeInHierarchy) continue;
-                UI.Button button = go.GetComponent<UI.Button>();
-                if (button != null && button.interactable && button.isActiveAndEnabled)
-                {
-                    button.onClick.Invoke();
-                    Frame();
-                    return true;
-                }
+                UI.Button button = go.name == name ? go.GetComponent<UI.Button>() : null;
+                if (button != null && button.interactable && button.isActiveAndEnabled && go.GetComponentInParent<Canvas>() != null)
+                    pressed = button;
             }
-            return false;
+            if (pressed == null) return false;
+            pressed.onClick.Invoke();
+            Frame();
+            return true;
+        }
+
+        // The scene's active objects, in hierarchy order.
+        static List<GameObject> Hierarchy()
+        {
+            var list = new List<GameObject>();
+            foreach (GameObject go in _objects.Where(g => g.InScene && g.transform._parent == null).ToList()) AddTree(go, list);
+            return list;
+        }
+
+        static void AddTree(GameObject go, List<GameObject> list)
+        {
+            if (!go.activeInHierarchy) return;
+            list.Add(go);
+            foreach (Transform child in go.transform._children.ToList()) AddTree(child.gameObject, list);
         }
 
         public static List<string> ShowTexts()
         {
             var lines = new List<string>();
-            foreach (GameObject go in _objects.Where(g => g.InScene && g.transform._parent == null).ToList())
-                ShowTree(go, lines);
+            foreach (GameObject go in Hierarchy())
+            {
+                UI.Text text = go.GetComponent<UI.Text>();
+                if (text != null && text.enabled && !string.IsNullOrEmpty(text.text))
+                    lines.Add(PathOf(go.transform) + ": " + text.text.Replace("\n", " / "));
+            }
             return lines;
-        }
-
-        static void ShowTree(GameObject go, List<string> lines)
-        {
-            if (!go.activeInHierarchy) return;
-            UI.Text text = go.GetComponent<UI.Text>();
-            if (text != null && text.enabled && !string.IsNullOrEmpty(text.text))
-                lines.Add(PathOf(go.transform) + ": " + text.text.Replace("\n", " / "));
-            foreach (Transform child in go.transform._children.ToList()) ShowTree(child.gameObject, lines);
         }
 
         static string PathOf(Transform t) { return t._parent == null ? t.gameObject.name : PathOf(t._parent) + "/" + t.gameObject.name; }

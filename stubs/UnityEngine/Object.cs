@@ -109,7 +109,8 @@ namespace UnityEngine
             foreach (var pair in map.ToList())
                 if (pair.Key is Component sc) CopyFields(sc, (Component)pair.Value, map);
             root.name = srcGo.name + "(Clone)";
-            Engine.Register(root);
+            foreach (Object o in map.Values)
+                if (o is GameObject g) Engine.Register(g);
             root.WakeTree();
             return map[original];
         }
@@ -171,7 +172,7 @@ namespace UnityEngine
                 foreach (object e in l) nl.Add(CopyValue(e, map));
                 return nl;
             }
-            if (v is ICloneable c && !(v is string)) return c.Clone();
+            if (v is Events.UnityEventBase ue) return ue.Copy(x => x is Object xo && map.TryGetValue(xo, out Object xm) ? xm : x);
             return v;
         }
     }

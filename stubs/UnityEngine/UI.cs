@@ -48,55 +48,46 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
-    public class UnityEvent : ICloneable
+    // Listeners kept as delegates; a prefab clone's copy points listeners bound to the prefab's own
+    // components at the clone's, as Unity's persistent listeners do.
+    public abstract class UnityEventBase
     {
-        List<UnityAction> _calls = new List<UnityAction>();
+        protected List<Delegate> _calls = new List<Delegate>();
 
+        internal UnityEventBase Copy(Func<object, object> map)
+        {
+            var e = (UnityEventBase)MemberwiseClone();
+            e._calls = new List<Delegate>();
+            foreach (Delegate d in _calls)
+            {
+                object target = d.Target == null ? null : map(d.Target);
+                e._calls.Add(ReferenceEquals(target, d.Target) ? d : Delegate.CreateDelegate(d.GetType(), target, d.Method));
+            }
+            return e;
+        }
+
+        public void RemoveAllListeners() { _calls.Clear(); }
+    }
+
+    public class UnityEvent : UnityEventBase
+    {
         public void AddListener(UnityAction call) { _calls.Add(call); }
         public void RemoveListener(UnityAction call) { _calls.Remove(call); }
-        public void RemoveAllListeners() { _calls.Clear(); }
         public void Invoke() { foreach (UnityAction c in _calls.ToArray()) c(); }
-
-        public object Clone()
-        {
-            var e = (UnityEvent)MemberwiseClone();
-            e._calls = new List<UnityAction>(_calls);
-            return e;
-        }
     }
 
-    public class UnityEvent<T0> : ICloneable
+    public class UnityEvent<T0> : UnityEventBase
     {
-        List<UnityAction<T0>> _calls = new List<UnityAction<T0>>();
-
         public void AddListener(UnityAction<T0> call) { _calls.Add(call); }
         public void RemoveListener(UnityAction<T0> call) { _calls.Remove(call); }
-        public void RemoveAllListeners() { _calls.Clear(); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in _calls.ToArray()) c(arg0); }
-
-        public object Clone()
-        {
-            var e = (UnityEvent<T0>)MemberwiseClone();
-            e._calls = new List<UnityAction<T0>>(_calls);
-            return e;
-        }
     }
 
-    public class UnityEvent<T0, T1> : ICloneable
+    public class UnityEvent<T0, T1> : UnityEventBase
     {
-        List<UnityAction<T0, T1>> _calls = new List<UnityAction<T0, T1>>();
-
         public void AddListener(UnityAction<T0, T1> call) { _calls.Add(call); }
         public void RemoveListener(UnityAction<T0, T1> call) { _calls.Remove(call); }
-        public void RemoveAllListeners() { _calls.Clear(); }
         public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> c in _calls.ToArray()) c(arg0, arg1); }
-
-        public object Clone()
-        {
-            var e = (UnityEvent<T0, T1>)MemberwiseClone();
-            e._calls = new List<UnityAction<T0, T1>>(_calls);
-            return e;
-        }
     }
 }
 
