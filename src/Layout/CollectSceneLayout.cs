@@ -45,12 +45,16 @@ public static class CollectSceneLayout
         cr._Animator.AddEvent("BossAppear", null, 3.5f, "GuageBossLifeAppear");
         cr._Animator.AddEvent("BossAppear", null, 4f, "GuageBossLifeCharge");
 
-        // The lab: floor, door, mouth and stomach, thunder launcher.
-        GameObject floor = World(scene, "Floor", 0.7f, FLOOR_TOP - 0.25f, typeof(SpriteRenderer));
+        // The lab: floor (x -1.1 ... 1.75) and the wall off screen at the right, door, mouth and
+        // stomach, thunder launcher.
+        GameObject floor = World(scene, "Floor", 0.325f, FLOOR_TOP - 0.25f, typeof(SpriteRenderer));
         floor.layer = LayerName.UpsideBase;
         BoxCollider2D floorBox = floor.AddComponent<BoxCollider2D>();
-        floorBox.size = new Vector2(3.6f, 0.5f);
+        floorBox.size = new Vector2(2.85f, 0.5f);
         floorBox.sharedMaterial = new PhysicsMaterial2D { friction = 0.1f };
+        GameObject wall = World(scene, "WallRight", 1.75f, 0.6f);
+        wall.layer = LayerName.UpsideBase;
+        wall.AddComponent<BoxCollider2D>().size = new Vector2(0.3f, 1.7f);
 
         GameObject door = World(scene, "Door", -0.95f, 0.5f, typeof(SpriteRenderer), typeof(Animator), typeof(InvincibleCR));
         door.layer = LayerName.UpsideBase;
@@ -193,10 +197,10 @@ public static class CollectSceneLayout
 
         // Intruders.
         Type human = typeof(CharactorAnimation_Human), anim = typeof(CharactorAnimationCR);
-        cr._PrefabWirelessMouse = Intruder(CharactorType.WirelessMouse, 0.16f, 0.12f, typeof(AI_WirelessMouse), anim);
-        cr._PrefabWirelessMouse_Red = Intruder(CharactorType.WirelessMouse_Red, 0.16f, 0.12f, typeof(AI_WirelessMouse_Red), anim);
-        cr._PrefabWirelessMouse_Black = Intruder(CharactorType.WirelessMouse_Black, 0.16f, 0.12f, typeof(AI_WirelessMouse_Black), anim);
-        cr._PrefabGoldenMouse = Intruder(CharactorType.GoldenMouse, 0.16f, 0.12f, typeof(AI_GoldenMouse), anim);
+        cr._PrefabWirelessMouse = Mouse(CharactorType.WirelessMouse, typeof(AI_WirelessMouse));
+        cr._PrefabWirelessMouse_Red = Mouse(CharactorType.WirelessMouse_Red, typeof(AI_WirelessMouse_Red));
+        cr._PrefabWirelessMouse_Black = Mouse(CharactorType.WirelessMouse_Black, typeof(AI_WirelessMouse_Black));
+        cr._PrefabGoldenMouse = Mouse(CharactorType.GoldenMouse, typeof(AI_GoldenMouse));
         cr._PrefabScavenger = Intruder(CharactorType.Human_Scavenger, 0.14f, 0.36f, typeof(AI_Human), human);
         cr._PrefabKamikaze = Intruder(CharactorType.Human_Kamikaze, 0.14f, 0.36f, typeof(AI_Human), human);
         cr._PrefabArmy = Shooter(Intruder(CharactorType.Human_Army, 0.14f, 0.36f, typeof(AI_Army), human));
@@ -369,6 +373,14 @@ public static class CollectSceneLayout
     {
         GameObject go = Charactor(type, w, h, ai, anim);
         SceneLayouts.Set(go.AddComponent<CharactorGrapCR>(), "_GrapLayerMask", (LayerMask)_GrapMask);
+        return go;
+    }
+
+    // Hops about; a little heavier than the others, so its hops stay short.
+    static GameObject Mouse(CharactorType type, Type ai)
+    {
+        GameObject go = Intruder(type, 0.16f, 0.12f, ai, typeof(CharactorAnimationCR));
+        go.GetComponent<Rigidbody2D>().mass = 1.5f;
         return go;
     }
 

@@ -1,0 +1,214 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The collect scene through its layout: the tutorial's first steps and the later visits' rules.
+public class CollectSceneTests
+{
+    static DataController NewGame(int seed)
+    {
+        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"));
+        UnityEngine.Random.InitState(seed);
+        Engine.Reset();
+        Engine.SceneBuilder = SceneLayouts.Build;
+        return DataController.instance;
+    }
+
+    // A later visit, with no intruder but those the test calls in.
+    static CollectSceneCR LaterVisit(DataController dc)
+    {
+        dc.AddGameFlag(GameFlag.Tutrial_CollectScene_End);
+        SceneManager.LoadScene("CollectScene");
+        CollectSceneCR cr = Engine.Find<CollectSceneCR>();
+        cr._NoCharactor = true;
+        Engine.Frame();
+        return cr;
+    }
+
+    // Every live component of T (the stand-in's object list, which tests reach by reflection).
+    static T[] All<T>()
+    {
+        var objects = (System.Collections.Generic.IEnumerable<GameObject>)typeof(Engine).GetMethod("LiveObjects", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        return objects.SelectMany(g => g.GetComponents<T>()).ToArray();
+    }
+
+    static GameObject CallIn(CollectSceneCR cr, CharactorType type)
+    {
+        Assert.True(cr.AppearCharactor(type));
+        GameObject go = All<CharactorValue_Mono>().Last(c => c._CharactorType == type).gameObject;
+        Engine.Frame();
+        return go;
+    }
+
+    static string Bubble()
+    {
+        FukidashiCR bubble = Engine.Find<FukidashiCR>();
+        return bubble == null ? "" : bubble._TextFukidashi.text;
+    }
+
+    // Lets the page type out, then clicks it away.
+    static void PageOn()
+    {
+        Engine.Run(0.6f);
+        for (int i = 0; i < 600 && !(Engine.Find<FukidashiCR>().IsCompleteDisplayText && Bubble().Length > 0); i++)
+            Engine.Frame();
+        Engine.Click();
+    }
+
+    // Kills a character with thunders at its x, then drags it from where it lies into the mouth;
+    // gives the parts and meat its digestion brought (a touch may take a bonus part besides).
+    static Vector2 KillAndFeed(CollectSceneCR cr, GameObject charactor)
+    {
+        for (int i = 0; i < 5 && charactor.GetComponent<AI_Base>().Alive; i++)
+            cr.Thunder(new Vector3(charactor.transform.position.x, 1.5f, 0));
+        Assert.False(charactor.GetComponent<AI_Base>().Alive);
+        Engine.Run(2f);
+        Vector3 p = charactor.transform.position;
+        Engine.Drag(p.x, p.y, 0.7f, 0.1f, 1f);
+        Assert.Equal(LayerName.NoCollisionUpsideBase, charactor.layer);
+        DataController dc = DataController.instance;
+        Vector2 before = new Vector2(dc.Parts, dc.Meat);
+        Engine.Run(5f);
+        Assert.True(charactor == null);
+        return new Vector2(dc.Parts, dc.Meat) - before;
+    }
+
+    [Fact]
+    public void TutorialThunderPracticeAdvancesHerPages()
+    {
+        DataController dc = NewGame(1);
+        SceneManager.LoadScene("CollectScene");
+        Engine.Run(1.5f);
+        Assert.Equal(TalkDataList.Get_TutrialTalk(0)[0].text, Bubble());
+
+        // Thunder stays off while she explains it (the touch turns her first page).
+        Engine.Hold(0, -0.15f, 2f);
+        Assert.DoesNotContain(All<SpriteRenderer>(), s => s.name.StartsWith("Thunder_"));
+        for (int page = 1; page < 5; page++)
+            PageOn();
+
+        // "Shoot": the first thunder asks for another, the second passes.
+        Engine.Hold(0.2f, -0.15f, 1.6f);
+        Assert.Equal("いいわ、アドレナリン出ちゃう！・・・もう1発！", Engine.Find<FukidashiCR>().PageList[0].text);
+        Engine.Hold(0.2f, -0.15f, 1.6f);
+        Engine.Run(3f);
+        Assert.Equal(TalkDataList.Get_TutrialTalk(5)[0].text, Engine.Find<FukidashiCR>().PageList[0].text);
+
+        // Then the mouse comes in from the right.
+        PageOn();
+        Engine.Run(2f);
+        GameObject mouse = Engine.Find<AI_WirelessMouse>().gameObject;
+        Assert.True(mouse.transform.position.x > 0.8f);
+        Assert.True(mouse.GetComponent<CharactorAnimationCR>().NeverDissapear);
+        Assert.False(dc.IsFlagIsOn(GameFlag.Tutrial_CollectScene_End));
+    }
+
+    [Fact]
+    public void KilledIntruderDraggedIntoTheMouthGivesParts()
+    {
+        DataController dc = NewGame(2);
+        CollectSceneCR cr = LaterVisit(dc);
+        GameObject mouse = CallIn(cr, CharactorType.WirelessMouse);
+
+        Vector2 gain = KillAndFeed(cr, mouse);
+
+        Assert.Equal(20 * cr_IbukuroRatio(cr), gain.x, 3);
+        Assert.Equal(0, dc.Meat);
+        Assert.Equal(dc.Parts, cr._Guage_Parts.NowValue, 3);
+        Assert.Equal(CharactorValueList.GetCharactorValue(CharactorType.WirelessMouse).CharactorName, cr._InformationPanel.GetComponent<InfomationPanelCR>()._TextName.text);
+    }
+
+    static float cr_IbukuroRatio(CollectSceneCR cr)
+    {
+        return (float)typeof(CollectSceneCR).GetField("_IbukuroRatio", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cr);
+    }
+
+    [Fact]
+    public void HumanEatenGivesMeatAndCountsAMurder()
+    {
+        DataController dc = NewGame(3);
+        CollectSceneCR cr = LaterVisit(dc);
+        GameObject human = CallIn(cr, CharactorType.Human_Scavenger);
+        Engine.Run(1f);
+        Assert.True(human.transform.position.x < 1.3f);
+
+        Vector2 gain = KillAndFeed(cr, human);
+
+        Assert.Equal(20 * cr_IbukuroRatio(cr), gain.y, 3);
+        Assert.Equal(0, gain.x);
+        Assert.Equal(dc.Meat, cr._Guage_Meat.NowValue, 3);
+        Assert.Equal(1, dc.MurderCount);
+        Assert.Contains(Engine.ShowTexts(), t => t.Contains("MurderName") && t.EndsWith(Constants.GetMurderName(1)));
+    }
+
+    [Fact]
+    public void BossAppearsAfterTheKillCountAndDestroyedRaisesPopularity()
+    {
+        DataController dc = NewGame(4);
+        CollectSceneCR cr = LaterVisit(dc);
+        typeof(CollectSceneCR).GetField("_BossAppearCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cr, 1);
+        KillAndFeed(cr, CallIn(cr, CharactorType.Human_Scavenger));
+
+        cr._NoCharactor = false;
+        Engine.Run(5f);
+        GameObject boss = GameObject.FindWithTag("Boss");
+        Assert.Equal(CharactorType.Robot, boss.GetComponent<CharactorValue_Mono>()._CharactorType);
+        Assert.Contains(Engine.ShowTexts(), t => t.Contains("PanelBossInfo") && t.EndsWith("GROG-17R-TypeG"));
+        Assert.Equal(500, Engine.Find<HitPointChecker>().GetComponent<CharactorValue_Mono>().HP);
+
+        float popularity = dc.Popularity;
+        float weak = boss.GetComponent<HitPointChecker>()._HeavyDamagePoint.transform.position.x;
+        for (int i = 0; i < 10 && boss.GetComponent<AI_Base>().Alive; i++)
+            cr.Thunder(new Vector3(weak, 1.5f, 0));
+        Assert.Equal(popularity + 30, dc.Popularity);
+
+        // Its end leaves its parts and the present it carried.
+        Engine.Run(2.5f);
+        Assert.True(boss == null);
+        Assert.Equal(9, All<CharactorValue_Mono>().Count(c => c._CharactorType >= CharactorType.Destroyed_10 && c._CharactorType <= CharactorType.Destroyed_1000));
+        Assert.NotNull(Engine.Find<PresentItem_CollectSceneCR>());
+    }
+
+    [Fact]
+    public void DoorAtZeroIsGameOverBackToTheMainScene()
+    {
+        DataController dc = NewGame(5);
+        dc.DoorLife = 30;
+        CollectSceneCR cr = LaterVisit(dc);
+        CallIn(cr, CharactorType.Human_Scavenger);
+
+        Engine.Run(8f);
+        Assert.Equal(0, dc.DoorLife);
+        Assert.True(dc.GameOvered);
+        Assert.Equal("MainScene", Engine.ActiveScene);
+    }
+
+    [Fact]
+    public void BombDamagesEveryIntruder()
+    {
+        DataController dc = NewGame(6);
+        dc.Popularity = 40;
+        dc.Upgrade_Bomb = true;
+        CollectSceneCR cr = LaterVisit(dc);
+        GameObject[] intruders =
+        {
+            CallIn(cr, CharactorType.WirelessMouse), CallIn(cr, CharactorType.Human_Scavenger), CallIn(cr, CharactorType.Crow)
+        };
+
+        Assert.False(Engine.Press("ButtonBomb"));
+        Engine.Run(10f);
+        Assert.True(Engine.Press("ButtonBomb"));
+
+        float power = 50 + dc.Bomb_Power;
+        foreach (GameObject go in intruders)
+        {
+            CharactorValue_Mono cv = go.GetComponent<CharactorValue_Mono>();
+            Assert.Equal(Math.Max(0, cv.CharactorValue.HP - power), cv.HP);
+        }
+        Assert.False(intruders[1].GetComponent<AI_Base>().Alive);
+    }
+}
