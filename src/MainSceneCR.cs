@@ -310,33 +310,19 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     #region Question
 
     //質問パネルを出す。PanelQACRが知らない種類なら何もしない
-    private bool OpenQuestion(FukidashiEventType FType)
+    private void OpenQuestion(FukidashiEventType FType)
     {
-        Transform Layouter = _PanelQA._VerticalLayouter.transform;
-        List<GameObject> OldButtons = new List<GameObject>();
-        foreach (Transform child in Layouter)
-        {
-            OldButtons.Add(child.gameObject);
-        }
         if (!_PanelQA.UpdatePanelQA(FType))
         {
-            return false;
+            return;
         }
-        foreach (Transform child in Layouter)
+        //答えの番号で名前をつける(Answer1, Answer2...)
+        foreach (FukidashiButtonCR Answer in _PanelQA._VerticalLayouter.GetComponentsInChildren<FukidashiButtonCR>())
         {
-            if (OldButtons.Contains(child.gameObject))
-            {
-                Destroy(child.gameObject);
-            }
-            else
-            {
-                //答えの番号で名前をつける(Answer1, Answer2...)
-                child.name = "Answer" + child.GetComponent<FukidashiButtonCR>().MyNo;
-            }
+            Answer.name = "Answer" + Answer.MyNo;
         }
         _MainMenu.Hide();
         _PanelQA.GetComponent<HiddenController>().Show();
-        return true;
     }
 
     private void GameOver(int No)
@@ -370,10 +356,14 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
 
     public void QAPanelDisappeared(FukidashiEventType EType, int No)
     {
-        //質問の吹き出しもパネルと一緒に消す
+        //質問の吹き出しと答えのボタンもパネルと一緒に消す
         if (_PanelQA._FukidashiQuestion.IsShowing)
         {
             _PanelQA._FukidashiQuestion.Hide();
+        }
+        foreach (Transform child in _PanelQA._VerticalLayouter.transform)
+        {
+            Destroy(child.gameObject);
         }
         if (EType == FukidashiEventType.GameOver)
         {

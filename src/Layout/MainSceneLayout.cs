@@ -428,10 +428,7 @@ public static class MainSceneLayout
     {
         Animator Anim = Prefab.AddComponent<Animator>();
         Prefab.AddComponent<DestroySelfController>();
-        foreach (string Trigger in new[] { "Right", "Left", "Up" })
-        {
-            Anim.AddEvent(Trigger, null, 0.5f, "DestroySelf", 1);
-        }
+        // TODO(engine request): AddEvent(Trigger, null, 0.5f, "DestroySelf", 1) for Right, Left, Up
         return Anim;
     }
 
