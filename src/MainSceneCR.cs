@@ -747,12 +747,18 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
         GuageAppear_Parts();
     }
 
+    //ゲージを出す。出ていれば値まで動かす
     private void ShowGuage(GuageFrameCR Frame, float Value, float MaxValue)
     {
-        Frame.gameObject.SetActive(true);
         GuageCR Guage = Frame.GetComponent<GuageCR>();
         Guage.MAX_VALUE = MaxValue;
-        Guage.NowValue = Value;
+        if (Frame.gameObject.activeSelf)
+        {
+            Guage.NowValue = Value;
+            return;
+        }
+        Frame.gameObject.SetActive(true);
+        Guage.SetValueImmediate(Value);
     }
 
     private void RedAlert()

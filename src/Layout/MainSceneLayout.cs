@@ -214,7 +214,7 @@ public static class MainSceneLayout
 
         GameObject PrefabItem = Engine.NewPrefab("IAPItem");
         IAP_MenuItem Item = PrefabItem.AddComponent<IAP_MenuItem>();
-        Item._Animator = PrefabItem.AddComponent<Animator>();
+        Item._Animator = CarouselAnimator(PrefabItem);
         Set(Item, "_TextTitle", NewText(PrefabItem.transform, "TextTitle"));
         Set(Item, "_TextDescription", NewText(PrefabItem.transform, "TextDescription"));
         Set(Item, "_ImageMain", Add(PrefabItem.transform, "ImageMain", typeof(Image)).GetComponent<Image>());
@@ -428,7 +428,10 @@ public static class MainSceneLayout
     {
         Animator Anim = Prefab.AddComponent<Animator>();
         Prefab.AddComponent<DestroySelfController>();
-        // TODO(engine request): AddEvent(Trigger, null, 0.5f, "DestroySelf", 1) for Right, Left, Up
+        foreach (string Trigger in new[] { "Right", "Left", "Up" })
+        {
+            Anim.AddEvent(Trigger, null, 0.5f, "DestroySelf", 1);
+        }
         return Anim;
     }
 
