@@ -16,6 +16,8 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     const float ALERT_INTERVAL = 1.5f;
     //オープニングの警告から肉集めへ移るまでの時間
     const float ALERT_SCENE_WAIT = 2.0f;
+    //ボタン1回で注入するパーツ、肉
+    const float INJECT_VALUE = 100;
 
     public SoundCR _SC;
     public Canvas _Canvas;
@@ -54,6 +56,9 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     public GameObject _PrefabMenu_EndingList;
     //ショップ(シーンに置いたまま、開くたびにFirstMenuSet)
     public IAPMenuCR _Shop;
+    //からだをさいせい(シーンに置いたまま)と注入量のゲージ
+    public GameObject _PanelRegenerate;
+    public GuageCR _GuageInjection;
 
     //開いているメニュー
     private GameObject _NowMenu;
@@ -221,6 +226,10 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
             }
             _Shop.gameObject.SetActive(false);
         }
+        else if (_NowMenu == _PanelRegenerate)
+        {
+            _PanelRegenerate.SetActive(false);
+        }
         else
         {
             Destroy(_NowMenu);
@@ -251,6 +260,27 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
         }
         DataController.instance.SaveGameInfo(true);
         SceneLoader.LoadScene(SceneType.CollectScene);
+    }
+
+    public void ButtonPushed_Regenerate()
+    {
+        DataController DC = DataController.instance;
+        OpenMenu(_PanelRegenerate, "からだをさいせい");
+        _Camera.ChangeCameraPosition(Camera_MainSceneCR.CameraPosition.Regenerate);
+        GuageAppear_Parts();
+        ShowGuage(_GuageFrame_Meat, DC.Meat, Constants.UpperLimit_Meat);
+        _GuageInjection.MAX_VALUE = Constants.GetRegenerateValue(DC.NowGenerationgRegion);
+        _GuageInjection.SetValueImmediate(DC.InjectedParts + DC.InjectedMeat);
+    }
+
+    public void ButtonPushed_InjectParts()
+    {
+        Inject(true);
+    }
+
+    public void ButtonPushed_InjectMeat()
+    {
+        Inject(false);
     }
 
     public void ButtonPushed_Talk()
@@ -303,6 +333,117 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     public void ButtonPushed_Reset()
     {
         OpenQuestion(FukidashiEventType.QA_Reset_1);
+    }
+
+    #endregion
+
+    #region Regeneration
+
+    //パーツか肉を注入する。再生に足りたら再生する
+    private void Inject(bool IsParts)
+    {
+        DataController DC = DataController.instance;
+        RegionType Region = DC.NowGenerationgRegion;
+        if (Region == RegionType.Count)
+        {
+            return;
+        }
+        float Need = Constants.GetRegenerateValue(Region) - DC.InjectedParts - DC.InjectedMeat;
+        float Value = Mathf.Min(INJECT_VALUE, Mathf.Min(IsParts ? DC.Parts : DC.Meat, Need));
+        if (Value <= 0)
+        {
+            return;
+        }
+        if (_SC != null)
+        {
+            _SC.Button();
+        }
+        if (IsParts)
+        {
+            DC.AddToParts(-Value);
+            DC.AddToInjectedParts(Value);
+            GuageUpdate_Parts();
+        }
+        else
+        {
+            DC.AddToMeat(-Value);
+            DC.AddToInjectedMeat(Value);
+            _GuageFrame_Meat.GetComponent<GuageCR>().NowValue = DC.Meat;
+        }
+        float Injected = DC.InjectedParts + DC.InjectedMeat;
+        _GuageInjection.NowValue = Injected;
+        if (Injected >= Constants.GetRegenerateValue(Region))
+        {
+            Regenerate(Region);
+        }
+    }
+
+    //肉の比率で生身か機械に再生して、彼女が話す
+    private void Regenerate(RegionType Region)
+    {
+        DataController DC = DataController.instance;
+        RegionStatus Status = RegionStatus.Machine;
+        if (DC.InjectedMeat / (DC.InjectedParts + DC.InjectedMeat) >= Constants.GetRegenerateFleshRatio(Region))
+        {
+            Status = RegionStatus.Flesh;
+        }
+        DC.SetRegionStatus(Region, Status);
+        DC.InjectedParts = 0;
+        DC.InjectedMeat = 0;
+        _She.CreateRegion(Region, Status);
+        _She.Show_TimeLag();
+        DC.NowGenerationgRegion = Constants.GetNextGenerateRegion(Region);
+
+        List<Page> RegionTalk;
+        if (Status == RegionStatus.Machine)
+        {
+            RegionTalk = TalkDataList.Get_GenerateRegion_Machine(Region);
+        }
+        else if (DC.MurderCount == 0)
+        {
+            RegionTalk = TalkDataList.Get_GenerateRegion_Flesh(Region);
+        }
+        else if (DC.IsFlagIsOn(GameFlag.ConfessSin))
+        {
+            RegionTalk = TalkDataList.Get_GeneratRegion_ConfessSin(DC.GetFleshCount());
+        }
+        else if (!DC.IsFlagIsOn(GameFlag.MeatQA1_End))
+        {
+            DC.AddGameFlag(GameFlag.MeatQA1_End);
+            RegionTalk = TalkDataList.Get_GenerateRegion_Suspicion(DC.GetFleshCount());
+        }
+        else if (!DC.IsFlagIsOn(GameFlag.MeatQA2_End))
+        {
+            DC.AddGameFlag(GameFlag.MeatQA2_End);
+            RegionTalk = TalkDataList.Get_GenerateRegion_Suspicion(DC.GetFleshCount());
+        }
+        else
+        {
+            RegionTalk = TalkDataList.Get_GenerateRegion_Flesh(Region);
+        }
+        DC.SaveGameInfo(true);
+
+        CloseMenu();
+        Talk(RegionTalk);
+    }
+
+    //頭まで再生したら、エンディングを決めて始める
+    private void StartEnding()
+    {
+        DataController DC = DataController.instance;
+        EndingConditions Conditions = new EndingConditions();
+        Conditions.Love = DC.Love;
+        Conditions.MurderCount = DC.MurderCount;
+        foreach (RegionType RType in Enum.GetValues(typeof(RegionType)))
+        {
+            if (RType != RegionType.Hair && RType != RegionType.Count)
+            {
+                Conditions.DicRegionStatus[RType] = DC.GetRegionStatus(RType);
+            }
+        }
+        DC.NowEndingType = Constants.GetEndingType(Conditions);
+        _EDTalkNo = 0;
+        TalkLater(TalkDataList.Get_ED_Talk(DC.NowEndingType, 0));
     }
 
     #endregion
@@ -510,8 +651,18 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
                 AddParts(1000);
                 break;
 
-            case FukidashiEventType.MainMenu:
             case FukidashiEventType.GenerateRegion_Animation_Finished:
+                if (DC.NowGenerationgRegion == RegionType.Count)
+                {
+                    StartEnding();
+                }
+                else
+                {
+                    ShowMainMenu();
+                }
+                break;
+
+            case FukidashiEventType.MainMenu:
             case FukidashiEventType.GivePresent_Finished:
             case FukidashiEventType.EndingList_EndingHintEnd:
                 ShowMainMenu();

@@ -87,6 +87,7 @@ public static class MainSceneLayout
         MainMenu._ViewPort.SetActive(false);
         Transform ViewPort = MainMenu._ViewPort.transform;
         Hidden(NewButton(ViewPort, "ButtonCollect", Main.ButtonPushed_Collect).gameObject);
+        Hidden(NewButton(ViewPort, "ButtonRegenerate", Main.ButtonPushed_Regenerate).gameObject);
         Hidden(NewButton(ViewPort, "ButtonTalk", Main.ButtonPushed_Talk).gameObject);
         Hidden(NewButton(ViewPort, "ButtonUpgrade", Main.ButtonPushed_Upgrade).gameObject);
         Hidden(NewButton(ViewPort, "ButtonPresent", Main.ButtonPushed_Present).gameObject);
@@ -98,6 +99,12 @@ public static class MainSceneLayout
         Main._MainMenu = MainMenu;
 
         Main._Shop = Shop(CanvasT, SC);
+
+        Main._PanelRegenerate = Add(CanvasT, "PanelRegenerate");
+        NewButton(Main._PanelRegenerate.transform, "ButtonInjectParts", Main.ButtonPushed_InjectParts);
+        NewButton(Main._PanelRegenerate.transform, "ButtonInjectMeat", Main.ButtonPushed_InjectMeat);
+        Main._GuageInjection = NewGuage(Add(Main._PanelRegenerate.transform, "GuageInjection"), SC);
+        Main._PanelRegenerate.SetActive(false);
 
         Main._PrefabMenu_Upgrade = MenuUpgrade();
         Main._PrefabMenu_Present = MenuPresent();
