@@ -1,7 +1,8 @@
 /*
  * Runs the main scene: her speech bubble and its page events, the question panel's answers, the
- * main menu and the menus it opens, the gauges, game over, reset and the ads. Page events are
- * handled as EndingSceneCR does: a page's PreEType when it is set, its AfterEType when it ends.
+ * main menu and the menus it opens, the gauges, body regeneration, the endings played here, game
+ * over, reset and the ads. Page events are handled as EndingSceneCR does: a page's PreEType when it
+ * is set, its AfterEType when it ends.
  */
 using System;
 using System.Collections;
