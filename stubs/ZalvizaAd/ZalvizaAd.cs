@@ -16,7 +16,9 @@ namespace DravoLix.AD
         bool _AutoReload;
 
         public event Action<ZalvizaAd> LoadCompleted;
+#pragma warning disable 0067 // never raised: loading cannot fail here
         public event Action<ZalvizaAd, ZalvizaAdErrorType, string> LoadFailed;
+#pragma warning restore 0067
         public event Action<ZalvizaAd> ShowVideoFailed;
         public event Action<ZalvizaAd> VideoDisplayed;
         public event Action<ZalvizaAd> VideoClosed;
