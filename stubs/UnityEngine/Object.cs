@@ -109,7 +109,8 @@ namespace UnityEngine
             foreach (var pair in map.ToList())
                 if (pair.Key is Component sc) CopyFields(sc, (Component)pair.Value, map);
             root.name = srcGo.name + "(Clone)";
-            Engine.Register(root);
+            foreach (Object o in map.Values)
+                if (o is GameObject g) Engine.Register(g);
             root.WakeTree();
             return map[original];
         }
@@ -171,7 +172,7 @@ namespace UnityEngine
                 foreach (object e in l) nl.Add(CopyValue(e, map));
                 return nl;
             }
-            if (v is ICloneable c && !(v is string)) return c.Clone();
+            if (v is Events.UnityEventBase ue) return ue.Copy(x => x is Object xo && map.TryGetValue(xo, out Object xm) ? xm : x);
             return v;
         }
     }
@@ -489,6 +490,7 @@ namespace UnityEngine
         internal readonly IEnumerator Routine;
         internal bool Done;
         float _until = -1f;
+        int _frame = -1;
         Coroutine _waitFor;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
@@ -499,11 +501,12 @@ namespace UnityEngine
 
         internal void Step()
         {
-            if (Done) return;
+            if (Done || _frame == Time.frameCount) return;
             if (_until >= 0f && Time.time < _until - 1e-5f) return;
             if (_waitFor != null && !_waitFor.Done) return;
             _until = -1f;
             _waitFor = null;
+            _frame = Time.frameCount;
             if (!Routine.MoveNext())
             {
                 Done = true;
