@@ -1,7 +1,6 @@
 // In place of the main scene's Unity scene and prefab files: creates its objects, adds the game's
 // components, wires their fields and registers the animation events the game relies on.
 using System;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.Purchasing;
@@ -16,20 +15,21 @@ public static class MainSceneLayout
     {
         _Atlas = new SpriteAtlas("MainScene");
 
-        GameObject CameraObj = Root("Main Camera", typeof(Camera), typeof(Animator));
+        GameObject MainObj = new GameObject("MainScene");
+        MainObj.SetActive(false);
+        MainSceneCR Main = MainObj.AddComponent<MainSceneCR>();
+
+        GameObject CameraObj = Add(MainObj.transform, "Main Camera", typeof(Camera), typeof(Animator));
         CameraObj.tag = "MainCamera";
         Camera_MainSceneCR CameraCR = CameraObj.AddComponent<Camera_MainSceneCR>();
         CameraCR._Animator = CameraObj.GetComponent<Animator>();
-
-        SoundCR SC = Sound();
-
-        GameObject MainObj = Root("MainScene");
-        MainSceneCR Main = MainObj.AddComponent<MainSceneCR>();
-        Main._SC = SC;
         Main._Camera = CameraCR;
 
+        SoundCR SC = SceneLayouts.Sound(MainObj);
+        Main._SC = SC;
+
         // the room: her monitor, the brain, the body, the bubbles, the presents
-        GameObject Room = Root("Room");
+        GameObject Room = Add(MainObj.transform, "Room");
         GameObject MonitorObj = Add(Room.transform, "Monitor", typeof(SpriteRenderer), typeof(Animator));
         MonitorCR Monitor = MonitorObj.AddComponent<MonitorCR>();
         Monitor._Animator = MonitorObj.GetComponent<Animator>();
@@ -67,9 +67,8 @@ public static class MainSceneLayout
         }
 
         // the screen
-        GameObject CanvasObj = Root("Canvas", typeof(Canvas));
-        Transform CanvasT = CanvasObj.transform;
-        Main._Canvas = CanvasObj.GetComponent<Canvas>();
+        Main._Canvas = SceneLayouts.Canvas(MainObj);
+        Transform CanvasT = Main._Canvas.transform;
 
         ModeTitleCR ModeTitle = Add(CanvasT, "ModeTitle", typeof(Text)).AddComponent<ModeTitleCR>();
         ModeTitle._TextTitle = ModeTitle.GetComponent<Text>();
@@ -116,7 +115,7 @@ public static class MainSceneLayout
         Main._ButtonBack.SetActive(false);
 
         // her speech bubble and the question panel, on top
-        Main._FukidashiMain = Fukidashi(CanvasT, "Fukidashi");
+        Main._FukidashiMain = SceneLayouts.Fukidashi(Add(CanvasT, "Fukidashi"));
         Main._FukidashiMain._FukidashiEventReceiver = MainObj;
 
         GameObject PanelObj = Add(CanvasT, "PanelQA");
@@ -125,7 +124,7 @@ public static class MainSceneLayout
         PanelHidden._Animator.AddEvent("Show", false, 0.3f, "NoticeQAPanelDisappeared");
         PanelQACR PanelQA = PanelObj.AddComponent<PanelQACR>();
         PanelQA._SC = SC;
-        PanelQA._FukidashiQuestion = Fukidashi(PanelObj.transform, "FukidashiQuestion");
+        PanelQA._FukidashiQuestion = SceneLayouts.Fukidashi(Add(PanelObj.transform, "FukidashiQuestion"));
         PanelQA._FukidashiQuestion.CloseAtEnd = false;
         PanelQA._VerticalLayouter = Add(PanelObj.transform, "Answers");
         GameObject PrefabAnswer = Engine.NewPrefab("Answer");
@@ -139,44 +138,16 @@ public static class MainSceneLayout
         GameObject PrefabTextValue = Transient("TextValue", 1f, typeof(Text));
         PrefabTextValue.AddComponent<TextValueCR>()._TextValue = PrefabTextValue.GetComponent<Text>();
         Main._PrefabTextValue = PrefabTextValue;
-        Main._PrefabFlash = Flash();
+        Main._PrefabFlash = SceneLayouts.FlashPrefab();
         GameObject PrefabTitle = Engine.NewPrefab("EndingTitle");
         PrefabTitle.AddComponent<Animator>();
         PrefabTitle.AddComponent<EndingTitleCR>()._TextTitle = PrefabTitle.AddComponent<Text>();
         Main._PrefabTextEndingTitle = PrefabTitle;
 
-        CameraObj.SetActive(true);
-        SC.gameObject.SetActive(true);
-        Room.SetActive(true);
-        CanvasObj.SetActive(true);
         MainObj.SetActive(true);
     }
 
     #region Parts
-
-    static SoundCR Sound()
-    {
-        GameObject SoundObj = Root("Sound");
-        SoundCR SC = SoundObj.AddComponent<SoundCR>();
-        SC._Audios = new[] { SoundObj.AddComponent<AudioSource>(), SoundObj.AddComponent<AudioSource>() };
-        foreach (FieldInfo Field in typeof(SoundCR).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-        {
-            if (Field.FieldType == typeof(AudioClip))
-            {
-                Field.SetValue(SC, new AudioClip(Field.Name.TrimStart('_')));
-            }
-        }
-        return SC;
-    }
-
-    static FukidashiCR Fukidashi(Transform Parent, string Name)
-    {
-        GameObject Obj = Add(Parent, Name, typeof(Animator));
-        FukidashiCR Fukidashi = Obj.AddComponent<FukidashiCR>();
-        Fukidashi._Animator = Obj.GetComponent<Animator>();
-        Fukidashi._TextFukidashi = NewText(Obj.transform, "Text");
-        return Fukidashi;
-    }
 
     // a gauge: the frame with its icon, and the GuageCR filling the same image
     static GuageFrameCR GuageFrame(Transform Parent, string Name, SoundCR SC)
@@ -200,40 +171,29 @@ public static class MainSceneLayout
         return Guage;
     }
 
-    static GameObject Flash()
-    {
-        GameObject Prefab = Engine.NewPrefab("Flash");
-        Prefab.AddComponent<Image>();
-        Animator Anim = Prefab.AddComponent<Animator>();
-        Anim.AddEvent("State", 1, 1f, "DestroySelf");
-        Prefab.AddComponent<DestroySelfController>();
-        Set(Prefab.AddComponent<FlashCR>(), "_Animator", Anim);
-        return Prefab;
-    }
-
     static IAPMenuCR Shop(Transform Parent, SoundCR SC)
     {
         GameObject Obj = Add(Parent, "Shop", typeof(Animator));
         IAPMenuCR Shop = Obj.AddComponent<IAPMenuCR>();
         IAPController Controller = Obj.AddComponent<IAPController>();
-        Set(Shop, "_Animator", Obj.GetComponent<Animator>());
-        Set(Shop, "_SpriteAtlas", _Atlas);
+        SceneLayouts.Set(Shop, "_Animator", Obj.GetComponent<Animator>());
+        SceneLayouts.Set(Shop, "_SpriteAtlas", _Atlas);
 
         GameObject PrefabItem = Engine.NewPrefab("IAPItem");
         IAP_MenuItem Item = PrefabItem.AddComponent<IAP_MenuItem>();
         Item._Animator = CarouselAnimator(PrefabItem);
-        Set(Item, "_TextTitle", NewText(PrefabItem.transform, "TextTitle"));
-        Set(Item, "_TextDescription", NewText(PrefabItem.transform, "TextDescription"));
-        Set(Item, "_ImageMain", Add(PrefabItem.transform, "ImageMain", typeof(Image)).GetComponent<Image>());
+        SceneLayouts.Set(Item, "_TextTitle", NewText(PrefabItem.transform, "TextTitle"));
+        SceneLayouts.Set(Item, "_TextDescription", NewText(PrefabItem.transform, "TextDescription"));
+        SceneLayouts.Set(Item, "_ImageMain", Add(PrefabItem.transform, "ImageMain", typeof(Image)).GetComponent<Image>());
         Shop._PrefabMenuItem = PrefabItem;
 
         GameObject PrefabSetting = Engine.NewPrefab("ButtonSetting");
         PrefabSetting.AddComponent<Image>();
         PrefabSetting.AddComponent<Button>();
         NewText(PrefabSetting.transform, "Text");
-        Set(Shop, "PrefabButtonSetting", PrefabSetting);
+        SceneLayouts.Set(Shop, "PrefabButtonSetting", PrefabSetting);
 
-        Set(Shop, "_PrefabPanelLoading", Engine.NewPrefab("PanelLoading"));
+        SceneLayouts.Set(Shop, "_PrefabPanelLoading", Engine.NewPrefab("PanelLoading"));
 
         GameObject PrefabIAP = Engine.NewPrefab("ButtonIAP");
         PrefabIAP.AddComponent<Image>();
@@ -261,7 +221,7 @@ public static class MainSceneLayout
         int[] ButtonCounts = { 1, 3, 2, 1, 2, 1, 3, 2, 1, 3, 1, 2, 1, 1, 1, 1, 1 };
         for (int i = 0; i < Cards.Length; i++)
         {
-            Set(Upgrade, "_PrefabMenuItem_" + Cards[i], UpgradeCard("Card_" + Cards[i], ButtonCounts[i]));
+            SceneLayouts.Set(Upgrade, "_PrefabMenuItem_" + Cards[i], UpgradeCard("Card_" + Cards[i], ButtonCounts[i]));
         }
         NewButton(Prefab.transform, "ButtonRight", Upgrade.ButtonPushed_R);
         NewButton(Prefab.transform, "ButtonLeft", Upgrade.ButtonPushed_L);
@@ -290,20 +250,20 @@ public static class MainSceneLayout
     {
         GameObject Prefab = Engine.NewPrefab("MenuPresent");
         PresentCR Present = Prefab.AddComponent<PresentCR>();
-        Set(Present, "_Animator", Prefab.AddComponent<Animator>());
+        SceneLayouts.Set(Present, "_Animator", Prefab.AddComponent<Animator>());
 
         GameObject PrefabItem = Engine.NewPrefab("PresentItem");
         Present_MenuItemCR Item = PrefabItem.AddComponent<Present_MenuItemCR>();
         Item._Animator = CarouselAnimator(PrefabItem);
-        Set(Item, "_TextTitle", NewText(PrefabItem.transform, "TextTitle"));
-        Set(Item, "_ImageItem", Add(PrefabItem.transform, "ImageItem", typeof(Image)).GetComponent<Image>());
-        Set(Item, "_TextHatena", NewText(PrefabItem.transform, "TextHatena"));
-        Set(Item, "_TextDescription", NewText(PrefabItem.transform, "TextDescription"));
-        Set(Item, "_SpriteAtras", _Atlas);
+        SceneLayouts.Set(Item, "_TextTitle", NewText(PrefabItem.transform, "TextTitle"));
+        SceneLayouts.Set(Item, "_ImageItem", Add(PrefabItem.transform, "ImageItem", typeof(Image)).GetComponent<Image>());
+        SceneLayouts.Set(Item, "_TextHatena", NewText(PrefabItem.transform, "TextHatena"));
+        SceneLayouts.Set(Item, "_TextDescription", NewText(PrefabItem.transform, "TextDescription"));
+        SceneLayouts.Set(Item, "_SpriteAtras", _Atlas);
         Button Give = NewButton(PrefabItem.transform, "ButtonGive", Item.ButtonPushed_Present);
         NewText(Give.transform, "Text");
-        Set(Item, "_ButtonPresent", Give);
-        Set(Present, "PrefabMenuItem", PrefabItem);
+        SceneLayouts.Set(Item, "_ButtonPresent", Give);
+        SceneLayouts.Set(Present, "PrefabMenuItem", PrefabItem);
 
         NewButton(Prefab.transform, "ButtonRight", Present.ButtonPushed_R);
         NewButton(Prefab.transform, "ButtonLeft", Present.ButtonPushed_L);
@@ -316,16 +276,16 @@ public static class MainSceneLayout
         StatusMenuCR Status = Prefab.AddComponent<StatusMenuCR>();
         foreach (string Name in new[] { "ImageBody_Meat", "ImageBody_Machine" })
         {
-            Set(Status, Name, Add(Prefab.transform, Name, typeof(Image)).GetComponent<Image>());
+            SceneLayouts.Set(Status, Name, Add(Prefab.transform, Name, typeof(Image)).GetComponent<Image>());
         }
         foreach (string Name in new[] { "GuageDoorLife", "GuageParts", "GuageMeat", "GuageLove", "GuagePopularity" })
         {
-            Set(Status, Name, NewGuage(Add(Prefab.transform, Name), null));
+            SceneLayouts.Set(Status, Name, NewGuage(Add(Prefab.transform, Name), null));
         }
         foreach (string Name in new[] { "TextBody_Meat", "TextBody_Machine", "TextBody_Total", "TextPopularityLevel",
             "TextPopularityName", "TextGameOver", "TextLoops", "TextPresent", "TextMurderCount", "TextMurderName" })
         {
-            Set(Status, Name, NewText(Prefab.transform, Name));
+            SceneLayouts.Set(Status, Name, NewText(Prefab.transform, Name));
         }
         return Prefab;
     }
@@ -334,8 +294,8 @@ public static class MainSceneLayout
     {
         GameObject Prefab = Engine.NewPrefab("MenuCharactorList");
         CharactorListMenuCR List = Prefab.AddComponent<CharactorListMenuCR>();
-        Set(List, "_SpriteAtlas_Charactor", _Atlas);
-        Set(List, "_SpriteAtlas_UI", _Atlas);
+        SceneLayouts.Set(List, "_SpriteAtlas_Charactor", _Atlas);
+        SceneLayouts.Set(List, "_SpriteAtlas_UI", _Atlas);
 
         GameObject PrefabButton = Engine.NewPrefab("ButtonCharactor");
         PrefabButton.AddComponent<Image>();
@@ -343,18 +303,18 @@ public static class MainSceneLayout
         NewText(PrefabButton.transform, "TextCharactorName");
         NewText(PrefabButton.transform, "TextLocked").text = "ロックされています";
         Add(PrefabButton.transform, "ImageCharactor", typeof(Image));
-        Set(List, "_PrefabButton", PrefabButton);
+        SceneLayouts.Set(List, "_PrefabButton", PrefabButton);
 
         GameObject ScrollMenu = Add(Prefab.transform, "ScrollMenu");
-        Set(List, "_CharactorList_ScrollMenu", ListHidden(ScrollMenu));
-        Set(List, "_Content", Add(ScrollMenu.transform, "Content").transform);
+        SceneLayouts.Set(List, "_CharactorList_ScrollMenu", ListHidden(ScrollMenu));
+        SceneLayouts.Set(List, "_Content", Add(ScrollMenu.transform, "Content").transform);
 
         GameObject Description = Add(Prefab.transform, "Description");
-        Set(List, "_CharactorList_Description", ListHidden(Description));
-        Set(List, "_TextDescMenu_CharactorName", NewText(Description.transform, "TextCharactorName"));
-        Set(List, "_TextDescMenu_Description", NewText(Description.transform, "TextDescription"));
-        Set(List, "_TextDescMenu_DropItem", NewText(Description.transform, "TextDropItem"));
-        Set(List, "_ImageCharactor", Add(Description.transform, "ImageCharactor", typeof(Image)).GetComponent<Image>());
+        SceneLayouts.Set(List, "_CharactorList_Description", ListHidden(Description));
+        SceneLayouts.Set(List, "_TextDescMenu_CharactorName", NewText(Description.transform, "TextCharactorName"));
+        SceneLayouts.Set(List, "_TextDescMenu_Description", NewText(Description.transform, "TextDescription"));
+        SceneLayouts.Set(List, "_TextDescMenu_DropItem", NewText(Description.transform, "TextDropItem"));
+        SceneLayouts.Set(List, "_ImageCharactor", Add(Description.transform, "ImageCharactor", typeof(Image)).GetComponent<Image>());
         NewButton(Description.transform, "ButtonDescBack", List.ButtonDescMenu_Back);
         Description.SetActive(false);
         return Prefab;
@@ -364,13 +324,13 @@ public static class MainSceneLayout
     {
         GameObject Prefab = Engine.NewPrefab("MenuEndingList");
         EndingListCR List = Prefab.AddComponent<EndingListCR>();
-        Set(List, "Contents", Add(Prefab.transform, "Contents"));
+        SceneLayouts.Set(List, "Contents", Add(Prefab.transform, "Contents"));
 
         GameObject PrefabButton = Engine.NewPrefab("ButtonEnding");
-        Set(PrefabButton.AddComponent<ButtonEndingListCR>(), "ImageFrame", PrefabButton.AddComponent<Image>());
+        SceneLayouts.Set(PrefabButton.AddComponent<ButtonEndingListCR>(), "ImageFrame", PrefabButton.AddComponent<Image>());
         PrefabButton.AddComponent<Button>();
-        Set(PrefabButton.GetComponent<ButtonEndingListCR>(), "TextMain", NewText(PrefabButton.transform, "Text"));
-        Set(List, "PrefabButton", PrefabButton);
+        SceneLayouts.Set(PrefabButton.GetComponent<ButtonEndingListCR>(), "TextMain", NewText(PrefabButton.transform, "Text"));
+        SceneLayouts.Set(List, "PrefabButton", PrefabButton);
         return Prefab;
     }
 
@@ -378,22 +338,9 @@ public static class MainSceneLayout
 
     #region Helpers
 
-    // a root object, built inactive and activated once wired
-    static GameObject Root(string Name, params Type[] Components)
-    {
-        GameObject Obj = new GameObject(Name);
-        Obj.SetActive(false);
-        foreach (Type T in Components)
-        {
-            Obj.AddComponent(T);
-        }
-        return Obj;
-    }
-
     static GameObject Add(Transform Parent, string Name, params Type[] Components)
     {
-        GameObject Obj = new GameObject(Name);
-        Obj.transform.SetParent(Parent, false);
+        GameObject Obj = SceneLayouts.Child(Parent.gameObject, Name);
         foreach (Type T in Components)
         {
             Obj.AddComponent(T);
@@ -426,7 +373,7 @@ public static class MainSceneLayout
     static CharactorListHiddenController ListHidden(GameObject Obj)
     {
         CharactorListHiddenController Hidden = Obj.AddComponent<CharactorListHiddenController>();
-        Set(Hidden, "_Animator", Obj.AddComponent<Animator>());
+        SceneLayouts.Set(Hidden, "_Animator", Obj.AddComponent<Animator>());
         return Hidden;
     }
 
@@ -453,12 +400,6 @@ public static class MainSceneLayout
         Prefab.AddComponent<Animator>().AddEvent("", null, Seconds, "DestroySelf");
         Prefab.AddComponent<DestroySelfController>();
         return Prefab;
-    }
-
-    // a serialized private field, as the Unity editor sets it
-    static void Set(object Target, string Field, object Value)
-    {
-        Target.GetType().GetField(Field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(Target, Value);
     }
 
     #endregion
