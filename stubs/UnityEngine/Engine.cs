@@ -251,13 +251,14 @@ namespace UnityEngine
             foreach (Transform child in go.transform._children.ToList()) AddTree(child.gameObject, list);
         }
 
+        // The texts drawn: under a Canvas, in hierarchy order.
         public static List<string> ShowTexts()
         {
             var lines = new List<string>();
             foreach (GameObject go in Hierarchy())
             {
                 UI.Text text = go.GetComponent<UI.Text>();
-                if (text != null && text.enabled && !string.IsNullOrEmpty(text.text))
+                if (text != null && text.enabled && !string.IsNullOrEmpty(text.text) && go.GetComponentInParent<Canvas>() != null)
                     lines.Add(PathOf(go.transform) + ": " + text.text.Replace("\n", " / "));
             }
             return lines;
