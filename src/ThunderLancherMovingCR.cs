@@ -22,7 +22,7 @@ public class ThunderLancherMovingCR : MonoBehaviour
     private float _ChargeTimer = 0;
 
     //移動速度[unit/sec]
-    public float MoveSpeed
+    private float MoveSpeed
     {
         get
         {
