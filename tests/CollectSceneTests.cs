@@ -181,9 +181,12 @@ public class CollectSceneTests
         CollectSceneCR cr = LaterVisit(dc);
         CallIn(cr, CharactorType.Human_Scavenger);
 
-        Engine.Run(8f);
+        for (int i = 0; i < 600 && dc.DoorLife > 0; i++)
+            Engine.Frame();
         Assert.Equal(0, dc.DoorLife);
         Assert.True(dc.GameOvered);
+        Assert.Equal("CollectScene", Engine.ActiveScene);
+        Engine.Run(2f);
         Assert.Equal("MainScene", Engine.ActiveScene);
     }
 
