@@ -185,7 +185,7 @@ public static class CollectSceneLayout
         cr._PrefabGuage_Shield = UI("GuageShield");
         NewGuage(cr._PrefabGuage_Shield, 1f, null);
 
-        cr._PrefabTaberu = World(null, "Taberu", -0.3f, -0.1f, typeof(SpriteRenderer));
+        cr._PrefabTaberu = World(null, "Taberu", 0.3f, -0.1f, typeof(SpriteRenderer));
         cr._PrefabTaberu.AddComponent<TaberuCR>();
 
         // Dropped items, touched to take.
