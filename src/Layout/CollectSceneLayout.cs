@@ -45,7 +45,7 @@ public static class CollectSceneLayout
         cr._Animator.AddEvent("BossAppear", null, 3.5f, "GuageBossLifeAppear");
         cr._Animator.AddEvent("BossAppear", null, 4f, "GuageBossLifeCharge");
 
-        // The lab: floor (x -1.1 ... 1.75) and the wall off screen at the right, door, mouth and
+        // The lab: floor (x -1.1 ... 1.75) and a wall off screen at the right (from x 1.6), door, mouth and
         // stomach, thunder launcher.
         GameObject floor = World(scene, "Floor", 0.325f, FLOOR_TOP - 0.25f, typeof(SpriteRenderer));
         floor.layer = LayerName.UpsideBase;
@@ -117,8 +117,8 @@ public static class CollectSceneLayout
         SceneLayouts.Set(cr, "_PrefabButtonTutrialSkip", NewButton("ButtonTutrialSkip"));
         cr._PrefabFlash = SceneLayouts.FlashPrefab();
         SceneLayouts.Set(cr, "_PrefabWhiteOut", World(null, "WhiteOut", 0, 0, typeof(SpriteRenderer)));
-        cr._PrefabParticle_Small = Transient(null, "Particle_Small", 5f, typeof(ParticleSystem));
-        cr._PrefabParticle_VerySmall = Transient(null, "Particle_VerySmall", 5f, typeof(ParticleSystem));
+        cr._PrefabParticle_Small = World(null, "Particle_Small", 0, 0, typeof(ParticleSystem));
+        cr._PrefabParticle_VerySmall = World(null, "Particle_VerySmall", 0, 0, typeof(ParticleSystem));
 
         cr._PrefabTextValue = Transient(null, "TextValue", 1f);
         cr._PrefabTextValue.AddComponent<TextValueCR>()._TextValue = NewText(cr._PrefabTextValue, "Text");
