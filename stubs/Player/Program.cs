@@ -46,8 +46,11 @@ public static class Program
             case "wait": Engine.Run(F(w[1])); break;
             case "click": Engine.Click(); break;
             case "press":
-                if (!Engine.Press(w[1])) Console.WriteLine("No active, interactable button named " + w[1] + ".");
+                string[] nk = w[1].Split('#');
+                if (!Engine.Press(nk[0], nk.Length > 1 ? int.Parse(nk[1]) : 0))
+                    Console.WriteLine("No active, interactable button named " + w[1] + ".");
                 break;
+            case "seed": Random.InitState(int.Parse(w[1])); break;
             case "tap": Engine.Tap(F(w[1]), F(w[2])); break;
             case "hold": Engine.Hold(F(w[1]), F(w[2]), F(w[3])); break;
             case "drag": Engine.Drag(F(w[1]), F(w[2]), F(w[3]), F(w[4]), F(w[5])); break;
@@ -56,7 +59,7 @@ public static class Program
                 break;
             case "quit": return false;
             default:
-                Console.WriteLine("Commands: wait S, click, press NAME, tap X Y, hold X Y S, drag X1 Y1 X2 Y2 S, show, quit");
+                Console.WriteLine("Commands: wait S, click, press NAME[#K], seed N, tap X Y, hold X Y S, drag X1 Y1 X2 Y2 S, show, quit");
                 break;
         }
         return true;

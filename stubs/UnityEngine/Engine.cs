@@ -220,18 +220,19 @@ namespace UnityEngine
             Frame();
         }
 
-        // Presses the button drawn on top (the last in hierarchy order) under a Canvas.
-        public static bool Press(string name)
+        // Presses the k-th (1-based, in hierarchy order) active, interactable button of that name under
+        // a Canvas; without k the one drawn on top, the last.
+        public static bool Press(string name, int k = 0)
         {
-            UI.Button pressed = null;
+            var buttons = new List<UI.Button>();
             foreach (GameObject go in Hierarchy())
             {
                 UI.Button button = go.name == name ? go.GetComponent<UI.Button>() : null;
                 if (button != null && button.interactable && button.isActiveAndEnabled && go.GetComponentInParent<Canvas>() != null)
-                    pressed = button;
+                    buttons.Add(button);
             }
-            if (pressed == null) return false;
-            pressed.onClick.Invoke();
+            if (buttons.Count == 0 || k > buttons.Count) return false;
+            buttons[k > 0 ? k - 1 : buttons.Count - 1].onClick.Invoke();
             Frame();
             return true;
         }
