@@ -50,7 +50,7 @@ public static class Program
                 if (!Engine.Press(nk[0], nk.Length > 1 ? int.Parse(nk[1]) : 0))
                     Console.WriteLine("No active, interactable button named " + w[1] + ".");
                 break;
-            case "seed": Random.InitState(int.Parse(w[1])); break;
+            case "seed": UnityEngine.Random.InitState(int.Parse(w[1])); break;
             case "tap": Engine.Tap(F(w[1]), F(w[2])); break;
             case "hold": Engine.Hold(F(w[1]), F(w[2]), F(w[3])); break;
             case "drag": Engine.Drag(F(w[1]), F(w[2]), F(w[3]), F(w[4]), F(w[5])); break;
