@@ -54,9 +54,7 @@ public class CharactorTests
 
     void Begin(int seed)
     {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), "charactor_" + Guid.NewGuid() + ".json"));
-        UnityEngine.Random.InitState(seed);
-        Engine.Reset();
+        TestGame.NewSave(seed);
         // No layout: the collect scene's layout would bring its own intruders.
         Engine.SceneBuilder = name => { };
         SceneManager.LoadScene("CharactorTest");

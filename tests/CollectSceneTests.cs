@@ -9,15 +9,6 @@ using Xunit;
 // The collect scene through its layout: the tutorial's first steps and the later visits' rules.
 public class CollectSceneTests
 {
-    static DataController NewGame(int seed)
-    {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"));
-        UnityEngine.Random.InitState(seed);
-        Engine.Reset();
-        Engine.SceneBuilder = SceneLayouts.Build;
-        return DataController.instance;
-    }
-
     // A later visit, with no intruder but those the test calls in.
     static CollectSceneCR LaterVisit(DataController dc)
     {
@@ -80,7 +71,7 @@ public class CollectSceneTests
     [Fact]
     public void TutorialThunderPracticeAdvancesHerPages()
     {
-        DataController dc = NewGame(1);
+        DataController dc = TestGame.NewSave(1);
         SceneManager.LoadScene("CollectScene");
         Engine.Run(1.5f);
         Assert.Equal(TalkDataList.Get_TutrialTalk(0)[0].text, Bubble());
@@ -110,7 +101,7 @@ public class CollectSceneTests
     [Fact]
     public void KilledIntruderDraggedIntoTheMouthGivesParts()
     {
-        DataController dc = NewGame(2);
+        DataController dc = TestGame.NewSave(2);
         CollectSceneCR cr = LaterVisit(dc);
         GameObject mouse = CallIn(cr, CharactorType.WirelessMouse);
 
@@ -130,7 +121,7 @@ public class CollectSceneTests
     [Fact]
     public void HumanEatenGivesMeatAndCountsAMurder()
     {
-        DataController dc = NewGame(3);
+        DataController dc = TestGame.NewSave(3);
         CollectSceneCR cr = LaterVisit(dc);
         GameObject human = CallIn(cr, CharactorType.Human_Scavenger);
         Engine.Run(1f);
@@ -148,7 +139,7 @@ public class CollectSceneTests
     [Fact]
     public void BossAppearsAfterTheKillCountAndDestroyedRaisesPopularity()
     {
-        DataController dc = NewGame(4);
+        DataController dc = TestGame.NewSave(4);
         CollectSceneCR cr = LaterVisit(dc);
         typeof(CollectSceneCR).GetField("_BossAppearCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cr, 1);
         KillAndFeed(cr, CallIn(cr, CharactorType.Human_Scavenger));
@@ -176,7 +167,7 @@ public class CollectSceneTests
     [Fact]
     public void DoorAtZeroIsGameOverBackToTheMainScene()
     {
-        DataController dc = NewGame(5);
+        DataController dc = TestGame.NewSave(5);
         dc.DoorLife = 30;
         CollectSceneCR cr = LaterVisit(dc);
         CallIn(cr, CharactorType.Human_Scavenger);
@@ -193,7 +184,7 @@ public class CollectSceneTests
     [Fact]
     public void BombDamagesEveryIntruder()
     {
-        DataController dc = NewGame(6);
+        DataController dc = TestGame.NewSave(6);
         dc.Popularity = 40;
         dc.Upgrade_Bomb = true;
         CollectSceneCR cr = LaterVisit(dc);

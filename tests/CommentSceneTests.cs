@@ -8,15 +8,6 @@ using Xunit;
 
 public class CommentSceneTests
 {
-    static DataController NewGame(int seed)
-    {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"));
-        UnityEngine.Random.InitState(seed);
-        Engine.Reset();
-        Engine.SceneBuilder = SceneLayouts.Build;
-        return DataController.instance;
-    }
-
     // Types each page, checks the bubble shows it whole, and clicks on; gives the pages shown.
     internal static List<Page> PageThrough(FukidashiCR bubble)
     {
@@ -35,7 +26,7 @@ public class CommentSceneTests
     [InlineData(EndingType.ED01_HoneyMoon, 7, true, 14)]
     public void HerPagesInOrderThenTheMainScene(EndingType ending, int unlocked, bool strong, int pageCount)
     {
-        DataController dc = NewGame(5);
+        DataController dc = TestGame.NewSave(5);
         dc.NowEndingType = ending;
         for (int i = 0; i < unlocked; i++)
             dc.AddToUnlockedEnding((EndingType)i);

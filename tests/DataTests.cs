@@ -5,20 +5,11 @@ using Xunit;
 
 public class DataTests
 {
-    static string NewSave()
-    {
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", path);
-        UnityEngine.Random.InitState(1);
-        Engine.Reset();
-        Engine.SceneBuilder = SceneLayouts.Build;
-        return path;
-    }
-
     [Fact]
     public void SaveThenLoadGivesTheSameDataBackEncryptedOnDisk()
     {
-        string path = NewSave();
+        TestGame.NewSave(1);
+        string path = TestGame.SavePath;
         DataController dc = DataController.instance;
         dc.AddToParts(1234f);
         dc.AddToMeat(56f);
@@ -68,7 +59,7 @@ public class DataTests
     [InlineData(5, 0, 9000f, 0, EndingType.ED03_ImBrain)]
     public void GetEndingTypeForEachBranch(int flesh, int machine, float love, int murders, EndingType expected)
     {
-        NewSave();
+        TestGame.NewSave(1);
         RegionType[] regions = { RegionType.Head, RegionType.Body, RegionType.R_Arm, RegionType.L_Arm, RegionType.R_Leg, RegionType.L_Leg };
         EndingConditions conditions = new EndingConditions { Love = love, MurderCount = murders };
         for (int i = 0; i < regions.Length; i++)

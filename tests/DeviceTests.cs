@@ -44,9 +44,7 @@ public class DeviceTests
 
     void Begin(int seed)
     {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid() + ".json"));
-        UnityEngine.Random.InitState(seed);
-        Engine.Reset();
+        TestGame.NewSave(seed);
         // No layout yet: each test builds its objects.
         Engine.SceneBuilder = name => { };
         SceneManager.LoadScene("DeviceTest");

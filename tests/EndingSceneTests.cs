@@ -9,11 +9,7 @@ public class EndingSceneTests
     [Fact]
     public void ED01ThroughTheEndingSceneUnlocksItAndLoadsTheCommentScene()
     {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json"));
-        UnityEngine.Random.InitState(3);
-        Engine.Reset();
-        Engine.SceneBuilder = SceneLayouts.Build;
-        DataController dc = DataController.instance;
+        DataController dc = TestGame.NewSave(3);
         dc.AddToParts(500f);
         dc.Love = 9000f;
 

@@ -8,20 +8,10 @@ using Xunit;
 
 public class MainSceneTests
 {
-    // A fresh engine and save; the returned DataController may be set up before Play loads the scene.
-    internal static DataController NewSave(int seed = 1)
-    {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), "h3_" + Guid.NewGuid() + ".json"));
-        UnityEngine.Random.InitState(seed);
-        Engine.Reset();
-        Engine.SceneBuilder = SceneLayouts.Build;
-        return DataController.instance;
-    }
-
     // A save past the opening and its tutorial.
     internal static DataController OpenedSave(int seed = 1)
     {
-        DataController DC = NewSave(seed);
+        DataController DC = TestGame.NewSave(seed);
         DC.AddGameFlag(GameFlag.OpeningEvent1_End);
         DC.AddGameFlag(GameFlag.Tutrial_CollectScene_End);
         DC.AddGameFlag(GameFlag.OpeningEvent2_End);
@@ -84,7 +74,7 @@ public class MainSceneTests
     [Fact]
     public void FreshSaveOpensTheFirstQuestion()
     {
-        NewSave();
+        TestGame.NewSave(1);
         Play();
         Assert.True(QuestionShowing());
         Shows("FukidashiQuestion/Text: だいじょうぶ？");
@@ -94,7 +84,7 @@ public class MainSceneTests
     [Fact]
     public void AnswerBringsHerReplyFaceAndLove()
     {
-        DataController DC = NewSave();
+        DataController DC = TestGame.NewSave(1);
         DC.AddGameFlag(GameFlag.OpeningEvent1_End);
         DC.AddGameFlag(GameFlag.Tutrial_CollectScene_End);
         Play();
