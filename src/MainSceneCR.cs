@@ -266,6 +266,13 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     public void ButtonPushed_Regenerate()
     {
         DataController DC = DataController.instance;
+        //頭まで再生済み(頭の後でゲームオーバーになった等)なら、エンディングへ
+        if (DC.NowGenerationgRegion == RegionType.Count)
+        {
+            _MainMenu.Hide();
+            StartEnding();
+            return;
+        }
         OpenMenu(_PanelRegenerate, "からだをさいせい");
         _Camera.ChangeCameraPosition(Camera_MainSceneCR.CameraPosition.Regenerate);
         GuageAppear_Parts();

@@ -86,4 +86,20 @@ public class RegenerationTests
         Assert.Equal(RegionType.L_Leg, DC.NowGenerationgRegion);
         Assert.False(DC.IsFlagIsOn(GameFlag.OpeningEvent1_End));
     }
+
+    [Fact]
+    public void CompleteBodyWithoutItsEndingStartsItFromRegenerate()
+    {
+        // e.g. her suicide at the head, then the game-over retry: the ending must still be reachable
+        DataController DC = OpenedSave();
+        foreach (RegionType r in new[] { RegionType.L_Leg, RegionType.R_Arm, RegionType.R_Leg, RegionType.L_Arm, RegionType.Body, RegionType.Head })
+        {
+            DC.SetRegionStatus(r, RegionStatus.Machine);
+        }
+        DC.NowGenerationgRegion = RegionType.Count;
+        Play();
+        Press("ButtonRegenerate");
+        ClickUntil(() => Said() == "・・・いよいよね。");
+        Assert.Equal(EndingType.ED07_Goodbye, DC.NowEndingType);
+    }
 }
