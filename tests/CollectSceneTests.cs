@@ -205,4 +205,16 @@ public class CollectSceneTests
         }
         Assert.False(intruders[1].GetComponent<AI_Base>().Alive);
     }
+
+    [Fact]
+    public void ThunderOnABossCancelPointCancelsRatherThanHitsItsWeakPoint()
+    {
+        CollectSceneCR cr = LaterVisit(TestGame.NewSave(7));
+        foreach (GameObject prefab in new[] { cr._PrefabRobot, cr._PrefabCrocodile, cr._PrefabWingMan, cr._PrefabTank })
+        {
+            HitPointChecker checker = UnityEngine.Object.Instantiate(prefab).GetComponent<HitPointChecker>();
+            checker._CancelPoint.SetActive(true);
+            Assert.Equal(HitPointChecker.HitResultType.Cancel, checker.GetHitResult(checker._CancelPoint.transform.position.x));
+        }
+    }
 }

@@ -453,7 +453,7 @@ public static class CollectSceneLayout
     // Hovers over the floor and strikes the door.
     static GameObject WingMan(CharactorType type)
     {
-        GameObject go = Boss(type, 0.4f, 0.3f, 0.4f, typeof(AI_WingMan), typeof(CharactorAnimation_WingMan), new Vector2(0, 0.1f), new Vector2(-0.1f, -0.1f), 1f);
+        GameObject go = Boss(type, 0.4f, 0.3f, 0.4f, typeof(AI_WingMan), typeof(CharactorAnimation_WingMan), new Vector2(0, 0.1f), new Vector2(-0.15f, -0.1f), 1f);
         go.transform.position = new Vector3(0.4f, 0.6f, 0);
         go.GetComponent<Rigidbody2D>().gravityScale = 0;
         go.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeAll;
