@@ -1,47 +1,35 @@
 // Stand-in for Unity's 2D physics, kept plain: axis-aligned boxes (a circle is its bounding box), no
-// rotation. At each fixed step a dynamic body takes gravity into its velocity and moves; a static or
-// kinematic collider (no dynamic body) stops it, with friction on what it rests on; two dynamic bodies
+// rotation. At each fixed step a dynamic body takes gravity into its velocity and moves; a collider
+// with no body stops it, with friction on what it rests on; two dynamic bodies
 // pass through each other. New contacts send OnCollisionEnter2D / OnTriggerEnter2D to both objects.
 using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode2D { Force, Impulse }
-
     [System.Flags]
     public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
-
-    public enum RigidbodyType2D { Dynamic, Kinematic, Static }
 
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float angularVelocity;
         public float gravityScale = 1f;
         public float mass = 1f;
-        public bool simulated = true;
-        public bool isKinematic;
-        public RigidbodyType2D bodyType;
         public RigidbodyConstraints2D constraints;
 
         internal bool Dynamic
         {
-            get { return simulated && !isKinematic && bodyType == RigidbodyType2D.Dynamic && gameObject.activeInHierarchy; }
+            get { return gameObject.activeInHierarchy; }
         }
 
         // A force acts for one fixed step.
-        public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
-
-        public void AddForce(Vector2 force, ForceMode2D mode)
+        public void AddForce(Vector2 force)
         {
-            velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Engine.FixedTime;
+            velocity += force / mass * Engine.FixedTime;
         }
 
         // No rotation here: the force acts on the body as a whole.
         public void AddForceAtPosition(Vector2 force, Vector2 position) { AddForce(force); }
-
-        public void AddForceAtPosition(Vector2 force, Vector2 position, ForceMode2D mode) { AddForce(force, mode); }
     }
 
     public struct Bounds
@@ -50,7 +38,6 @@ namespace UnityEngine
 
         public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
 
-        public Vector3 size { get { return extents * 2f; } }
         public Vector3 min { get { return center - extents; } }
         public Vector3 max { get { return center + extents; } }
     }
@@ -58,13 +45,11 @@ namespace UnityEngine
     public class PhysicsMaterial2D : Object
     {
         public float friction = 0.4f;
-        public float bounciness;   // not simulated
     }
 
     public class Collider2D : Behaviour
     {
         public bool isTrigger;
-        public Vector2 offset;
         public PhysicsMaterial2D sharedMaterial;
 
         public float friction { get { return sharedMaterial != null ? sharedMaterial.friction : 0.4f; } }
@@ -77,8 +62,8 @@ namespace UnityEngine
         {
             get
             {
-                Vector3 s = transform.lossyScale, p = transform.position;
-                return new Vector2(p.x + offset.x * s.x, p.y + offset.y * s.y);
+                Vector3 p = transform.position;
+                return new Vector2(p.x, p.y);
             }
         }
 
@@ -118,17 +103,12 @@ namespace UnityEngine
     public class Collision2D
     {
         public Collider2D collider;        // the other object's collider
-        public Collider2D otherCollider;   // this object's collider
-        public Vector2 relativeVelocity;
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Rigidbody2D rigidbody { get { return collider.attachedRigidbody; } }
     }
 
     public static class Physics2D
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
-        public const int AllLayers = ~0;
 
         public static Vector2 gravity = new Vector2(0f, -9.81f);
 
@@ -142,10 +122,6 @@ namespace UnityEngine
             _ignore[layer1, layer2] = ignore;
             _ignore[layer2, layer1] = ignore;
         }
-
-        public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return _ignore[layer1, layer2]; }
-
-        public static Collider2D OverlapPoint(Vector2 point) { return OverlapPoint(point, DefaultRaycastLayers); }
 
         public static Collider2D OverlapPoint(Vector2 point, int layerMask)
         {
@@ -219,10 +195,8 @@ namespace UnityEngine
                 }
                 else
                 {
-                    Vector2 va = a.attachedRigidbody != null ? a.attachedRigidbody.velocity : Vector2.zero;
-                    Vector2 vb = b.attachedRigidbody != null ? b.attachedRigidbody.velocity : Vector2.zero;
-                    Send(a, "OnCollisionEnter2D", new Collision2D { collider = b, otherCollider = a, relativeVelocity = vb - va });
-                    Send(b, "OnCollisionEnter2D", new Collision2D { collider = a, otherCollider = b, relativeVelocity = va - vb });
+                    Send(a, "OnCollisionEnter2D", new Collision2D { collider = b });
+                    Send(b, "OnCollisionEnter2D", new Collision2D { collider = a });
                 }
             }
         }
