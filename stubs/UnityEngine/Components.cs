@@ -51,13 +51,9 @@ namespace UnityEngine
             TriggersBefore++;
         }
 
-        public void ResetTrigger(string name) { _parameters.Remove(name); }
         public void SetBool(string name, bool value) { Set(name, value); }
         public void SetInteger(string name, int value) { Set(name, value); }
-        public void SetFloat(string name, float value) { Set(name, value); }
-        public void Play(string stateName) { Set(stateName, null); }
         public bool GetBool(string name) { return _parameters.TryGetValue(name, out object v) && v is bool b && b; }
-        public int GetInteger(string name) { return _parameters.TryGetValue(name, out object v) && v is int i ? i : 0; }
         public int TriggerCount(string name) { return _triggers.TryGetValue(name, out int n) ? n : 0; }
     }
 
@@ -75,10 +71,7 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f;
         public bool loop;
-        public bool mute;
-        public bool playOnAwake;
         public List<string> Played = new List<string>();
         bool _playing;
 
@@ -95,16 +88,11 @@ namespace UnityEngine
             if (c != null) Played.Add(c.name);
         }
 
-        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
-
-        public void Stop() { _playing = false; }
-
         public void Pause() { _playing = false; }
     }
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public int sortingOrder;
         public string sortingLayerName = "Default";
     }
@@ -119,23 +107,15 @@ namespace UnityEngine
     public class ParticleSystem : Component
     {
         public int PlayCount;
-        bool _playing;
-
-        public bool isPlaying { get { return _playing; } }
 
         public void Play()
         {
             PlayCount++;
-            _playing = true;
         }
-
-        public void Stop() { _playing = false; }
     }
 
     public class Canvas : Behaviour
     {
-        public Camera worldCamera;
-        public int sortingOrder;
     }
 }
 
@@ -146,7 +126,5 @@ namespace UnityEngine.U2D
         public SpriteAtlas(string name) { this.name = name; }
 
         public Sprite GetSprite(string name) { return new Sprite(name); }
-
-        public int spriteCount { get { return 0; } }
     }
 }

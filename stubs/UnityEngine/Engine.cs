@@ -194,7 +194,7 @@ namespace UnityEngine
 
         public static void Click()
         {
-            _input.Enqueue(new Input.State { mouseDown = true, mouseHeld = true, mousePosition = Input.Current.mousePosition });
+            _input.Enqueue(new Input.State { mouseDown = true });
             Frame();
         }
 

@@ -16,8 +16,6 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale = 1f;
-        public static float fixedDeltaTime { get { return Engine.FixedTime; } }
-        public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
     }
 
     public static class Debug
@@ -26,11 +24,8 @@ namespace UnityEngine
         public static Action<string> Output = Console.WriteLine;
 
         public static void Log(object message) { Output?.Invoke(message?.ToString()); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Output?.Invoke("Warning: " + message); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Output?.Invoke("Error: " + message); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
         public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
@@ -40,7 +35,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public TouchPhase phase;
         public Vector2 position;
         public Vector2 deltaPosition;
@@ -52,8 +46,7 @@ namespace UnityEngine
         {
             public bool touching;
             public Touch touch;
-            public bool mouseDown, mouseHeld, mouseUp;
-            public Vector3 mousePosition;
+            public bool mouseDown;
 
             public static State Touch(TouchPhase phase, Vector2 position, Vector2 delta)
             {
@@ -62,9 +55,6 @@ namespace UnityEngine
                     touching = true,
                     touch = new Touch { phase = phase, position = position, deltaPosition = delta },
                     mouseDown = phase == TouchPhase.Began,
-                    mouseHeld = phase != TouchPhase.Ended && phase != TouchPhase.Canceled,
-                    mouseUp = phase == TouchPhase.Ended,
-                    mousePosition = position,
                 };
             }
 
@@ -73,7 +63,7 @@ namespace UnityEngine
             {
                 if (touching && touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
                     return Touch(TouchPhase.Stationary, touch.position, Vector2.zero);
-                return new State { mousePosition = mousePosition };
+                return new State();
             }
         }
 
@@ -88,9 +78,6 @@ namespace UnityEngine
         }
 
         public static bool GetMouseButtonDown(int button) { return button == 0 && Current.mouseDown; }
-        public static bool GetMouseButton(int button) { return button == 0 && Current.mouseHeld; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && Current.mouseUp; }
-        public static Vector3 mousePosition { get { return Current.mousePosition; } }
     }
 
     public static class Screen
@@ -101,7 +88,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public bool orthographic = true;
         public float orthographicSize = 5f;
 
         public static Camera main
@@ -138,9 +124,9 @@ namespace UnityEngine
         }
     }
 
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, tvOS }
+    public enum RuntimePlatform { OSXPlayer, IPhonePlayer, tvOS }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
@@ -148,10 +134,6 @@ namespace UnityEngine
         public static RuntimePlatform platform { get { return RuntimePlatform.IPhonePlayer; } }
         // The billing and ad stand-ins stand for the network.
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-        public static int targetFrameRate = 60;
-        public static bool isEditor { get { return false; } }
-        public static void Quit() { }
-        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
     }
 
     public static class PlayerPrefs
@@ -186,12 +168,6 @@ namespace UnityEngine
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out string v) ? v : defaultValue; }
         public static void SetString(string key, string value) { Values[key] = value; }
-        public static int GetInt(string key, int defaultValue = 0) { return Values.TryGetValue(key, out string v) ? int.Parse(v) : defaultValue; }
-        public static void SetInt(string key, int value) { Values[key] = value.ToString(); }
-        public static float GetFloat(string key, float defaultValue = 0f) { return Values.TryGetValue(key, out string v) ? float.Parse(v, System.Globalization.CultureInfo.InvariantCulture) : defaultValue; }
-        public static void SetFloat(string key, float value) { Values[key] = value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
-        public static void DeleteAll() { Values.Clear(); }
 
         public static void Save()
         {
@@ -232,22 +208,14 @@ namespace UnityEngine
 
         public static int NameToLayer(string name) { return Array.IndexOf(_names, name); }
 
-        public static implicit operator int(LayerMask m) { return m.value; }
         public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name;
-    }
-
     public static class SceneManager
     {
         public static void LoadScene(string sceneName) { Engine.LoadScene(sceneName); }
-
-        public static Scene GetActiveScene() { return new Scene { name = Engine.ActiveScene }; }
     }
 }

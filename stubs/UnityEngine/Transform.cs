@@ -40,13 +40,7 @@ namespace UnityEngine
             }
         }
 
-        public int childCount { get { return _children.Count; } }
-
-        public Transform GetChild(int index) { return _children[index]; }
-
         public IEnumerator GetEnumerator() { return new List<Transform>(_children).GetEnumerator(); }
-
-        public void SetParent(Transform p) { SetParent(p, true); }
 
         public void SetParent(Transform p, bool worldPositionStays)
         {
@@ -69,29 +63,6 @@ namespace UnityEngine
 
         static float Div(float a, float b) { return b == 0f ? a : a / b; }
 
-        public void SetAsLastSibling()
-        {
-            if (_parent == null) return;
-            _parent._children.Remove(this);
-            _parent._children.Add(this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            if (_parent == null) return;
-            _parent._children.Remove(this);
-            _parent._children.Insert(0, this);
-        }
-
-        public int GetSiblingIndex() { return _parent == null ? 0 : _parent._children.IndexOf(this); }
-
-        public void SetSiblingIndex(int index)
-        {
-            if (_parent == null) return;
-            _parent._children.Remove(this);
-            _parent._children.Insert(Mathf.Clamp(index, 0, _parent._children.Count), this);
-        }
-
         public Transform Find(string path)
         {
             Transform t = this;
@@ -101,11 +72,6 @@ namespace UnityEngine
                 if (t == null) return null;
             }
             return t;
-        }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in new List<Transform>(_children)) c.SetParent(null, true);
         }
 
         public Vector3 lossyScale
@@ -137,17 +103,9 @@ namespace UnityEngine
             set { rotation = Quaternion.Euler(value); }
         }
 
-        public Vector3 localEulerAngles
-        {
-            get { return localRotation.eulerAngles; }
-            set { localRotation = Quaternion.Euler(value); }
-        }
-
         public Vector3 right { get { return rotation * Vector3.right; } }
 
         public Vector3 up { get { return rotation * Vector3.up; } }
-
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -162,28 +120,10 @@ namespace UnityEngine
         }
 
         public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
-
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-
-        public void Translate(Vector3 translation) { position += rotation * translation; }
-
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
     }
 
     public class RectTransform : Transform
     {
-        public Vector2 sizeDelta = new Vector2(100f, 100f);
-        public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
-        public Vector2 pivot = new Vector2(0.5f, 0.5f);
-
-        public Vector2 anchoredPosition
-        {
-            get { return localPosition; }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
-
-        public Rect rect { get { return new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y); } }
     }
 
     public static class RectTransformUtility

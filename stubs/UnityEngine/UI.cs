@@ -10,23 +10,17 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-
-        public RectTransform rectTransform { get { return transform as RectTransform; } }
     }
 
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
-
         public Sprite sprite;
         public float fillAmount = 1f;
-        public Type type;
     }
 
     public class Selectable : Behaviour
@@ -65,28 +59,22 @@ namespace UnityEngine.Events
             }
             return e;
         }
-
-        public void RemoveAllListeners() { _calls.Clear(); }
     }
 
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { _calls.Add(call); }
-        public void RemoveListener(UnityAction call) { _calls.Remove(call); }
         public void Invoke() { foreach (UnityAction c in _calls.ToArray()) c(); }
     }
 
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { _calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { _calls.Remove(call); }
-        public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in _calls.ToArray()) c(arg0); }
     }
 
     public class UnityEvent<T0, T1> : UnityEventBase
     {
         public void AddListener(UnityAction<T0, T1> call) { _calls.Add(call); }
-        public void RemoveListener(UnityAction<T0, T1> call) { _calls.Remove(call); }
         public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> c in _calls.ToArray()) c(arg0, arg1); }
     }
 }

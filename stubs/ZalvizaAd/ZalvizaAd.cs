@@ -9,7 +9,6 @@ namespace DravoLix.AD
     {
         public enum ZalvizaAdErrorType
         {
-            NoFill
         }
 
         readonly bool _Reward;
