@@ -79,6 +79,16 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     //エンディングタイトルの後、クリックを待っている
     private bool _Waiting_EndGame;
 
+    //アプリが中断されるとき、CollectSceneCRと同じく保存する
+    private void OnApplicationPause(bool pauseStatus)
+    {
+        if (pauseStatus)
+        {
+            DataController.instance.SaveGameInfo(true);
+            DataController.instance.SaveFixedInfo(true);
+        }
+    }
+
     void Start()
     {
         DataController DC = DataController.instance;
@@ -336,6 +346,13 @@ public class MainSceneCR : MonoBehaviour, IReceiveMainSceneEvent, IRecieveFukida
     public void ButtonPushed_Shop()
     {
         OpenShop(IAPType.Count);
+    }
+
+    //リストアはショップの左右のページ送りに出てこないので、ボタンで見せる
+    public void ButtonPushed_Restore()
+    {
+        CloseMenu();
+        OpenShop(IAPType.Restore);
     }
 
     public void ButtonPushed_Reset()

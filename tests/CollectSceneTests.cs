@@ -104,6 +104,14 @@ public class CollectSceneTests
         DataController dc = TestGame.NewSave(2);
         CollectSceneCR cr = LaterVisit(dc);
         GameObject mouse = CallIn(cr, CharactorType.WirelessMouse);
+        CharactorValue_Mono cv = mouse.GetComponent<CharactorValue_Mono>();
+
+        // A touch held on it while it walks fires the thunder rather than lifting it.
+        for (int i = 0; i < 20 && mouse.transform.position.x > 0.9f; i++)
+            Engine.Run(0.5f);
+        Engine.Hold(mouse.transform.position.x, mouse.transform.position.y, 1.6f);
+        Assert.True(cv.HP < cv.CharactorValue.HP);
+        Assert.False(mouse.GetComponent<CharactorGrapCR>().NowTouching);
 
         Vector2 gain = KillAndFeed(cr, mouse);
 
@@ -164,6 +172,43 @@ public class CollectSceneTests
         Assert.NotNull(Engine.Find<PresentItem_CollectSceneCR>());
     }
 
+    // Dropped bonus parts don't shove it off the screen: it stays where it came in and is beaten there.
+    [Fact]
+    public void WingManFightIsWonAtTheDefaultThunder()
+    {
+        DataController dc = TestGame.NewSave(11);
+        dc.AddGameFlag(GameFlag.Tutrial_CollectScene_End);
+        dc.Popularity = 100;
+        dc.BossCallForce = true;
+        SceneManager.LoadScene("CollectScene");
+        CollectSceneCR cr = Engine.Find<CollectSceneCR>();
+        GameObject boss = null;
+        for (int i = 0; i < 40 && boss == null; i++, Engine.Run(0.5f))
+            boss = GameObject.FindWithTag("Boss");
+        Assert.Equal(CharactorType.WingMan, boss.GetComponent<CharactorValue_Mono>()._CharactorType);
+        Engine.Run(5f);
+
+        HitPointChecker checker = boss.GetComponent<HitPointChecker>();
+        Vector3 start = boss.transform.position;
+        bool canceled = false;
+        for (int i = 0; i < 60 && boss.GetComponent<AI_Base>().Alive; i++)
+        {
+            if (checker._CancelPoint.activeInHierarchy)
+            {
+                cr.Thunder(checker._CancelPoint.transform.position);
+                Engine.Frame();
+                canceled |= !checker._CancelPoint.activeInHierarchy;
+            }
+            Engine.Hold(checker._HeavyDamagePoint.transform.position.x, 0f, 1.6f);
+            Assert.Equal(start, boss.transform.position);
+        }
+        Assert.True(canceled);
+        Assert.Equal(0, boss.GetComponent<CharactorValue_Mono>().HP);
+        Assert.Equal(140, dc.Popularity);
+        Engine.Run(3f);
+        Assert.True(Mathf.Abs(Engine.Find<PresentItem_CollectSceneCR>().transform.position.x) <= 1.2f);
+    }
+
     [Fact]
     public void DoorAtZeroIsGameOverBackToTheMainScene()
     {
@@ -193,8 +238,12 @@ public class CollectSceneTests
             CallIn(cr, CharactorType.WirelessMouse), CallIn(cr, CharactorType.Human_Scavenger), CallIn(cr, CharactorType.Crow)
         };
 
+        // Its gauge rises from empty with the charge (10 a second here).
         Assert.False(Engine.Press("ButtonBomb"));
-        Engine.Run(10f);
+        Engine.Run(1f);
+        GuageCR guage = Engine.Find<BombCR>()._GuageCR;
+        Assert.True(guage._ImageGuage.fillAmount <= 0.11f, guage._TextValue.text);
+        Engine.Run(9f);
         Assert.True(Engine.Press("ButtonBomb"));
 
         float power = 50 + dc.Bomb_Power;
@@ -204,6 +253,28 @@ public class CollectSceneTests
             Assert.Equal(Math.Max(0, cv.CharactorValue.HP - power), cv.HP);
         }
         Assert.False(intruders[1].GetComponent<AI_Base>().Alive);
+    }
+
+    // The player's first command "seed 1" makes a later visit's intruders the same, whatever the
+    // random state before it.
+    [Fact]
+    public void SeedGivenFirstReplaysThePlayersSession()
+    {
+        var sessions = new string[2];
+        TextWriter output = Console.Out;
+        for (int run = 0; run < 2; run++)
+        {
+            DataController dc = TestGame.NewSave(20 + run);
+            dc.AddGameFlag(GameFlag.Tutrial_CollectScene_End);
+            dc.Popularity = 100;
+            Console.SetIn(new StringReader("seed 1\nwait 6\n"));
+            Console.SetOut(TextWriter.Null);
+            Program.Main(new[] { "CollectScene" });
+            Console.SetOut(output);
+            sessions[run] = string.Join(" ", All<CharactorValue_Mono>().Select(c => c._CharactorType + "@" + c.transform.position));
+        }
+        Assert.NotEqual("", sessions[0]);
+        Assert.Equal(sessions[0], sessions[1]);
     }
 
     [Fact]

@@ -202,6 +202,43 @@ public class MainSceneTests
     }
 
     [Fact]
+    public void ShopRestoreFailsInHerWordsAndTheShopStaysUsable()
+    {
+        OpenedSave();
+        Play();
+        Press("ButtonShop");
+        Press("ButtonRestore");
+        Shows("リストア");
+        Press("ButtonIAP(Clone)");
+        Shows("リストアに失敗したわ！？");
+        Assert.Null(GameObject.Find("PanelLoading(Clone)"));
+        ClickUntil(() => Texts("ショップ") && Engine.Find<IAPMenuCR>() != null);
+        Press("ButtonRight");
+        Assert.Equal(IAPType.AD_Off, Engine.Find<IAPMenuCR>().IAPType);
+    }
+
+    // The app left before the next save point, as a phone pauses it: the present stays given.
+    [Fact]
+    public void PauseSavesThePresentGiven()
+    {
+        DataController DC = OpenedSave();
+        DC.AddPresent(PresentType.Flower);
+        Play();
+        Press("ButtonPresent");
+        Press("ButtonGive");
+        ClickUntil(QuestionShowing);
+        Press("Answer2");
+        ClickUntil(MainMenuShowing);
+        Engine.ApplicationPause(true);
+
+        Engine.Reset();
+        DC = DataController.instance;
+        Assert.True(DC.IsFlagIsOn(GameFlag.Gived_Flower));
+        Assert.DoesNotContain(PresentType.Flower, DC.ListPresent);
+        Assert.Equal(500, DC.Love);
+    }
+
+    [Fact]
     public void GameOverRetryAppliesThePenalty()
     {
         DataController DC = OpenedSave();

@@ -19,7 +19,7 @@ public static class CollectSceneLayout
     public static void Build()
     {
         Physics2D.IgnoreLayerCollision(LayerName.UpsideBase, LayerName.NoCollisionUpsideBase);
-        _GrapMask = (1 << LayerName.Default) | (1 << LayerMask.NameToLayer("Charactor_Dead"));
+        _GrapMask = 1 << LayerMask.NameToLayer("Charactor_Dead");
 
         GameObject scene = new GameObject("CollectScene");
         scene.SetActive(false);
@@ -173,6 +173,7 @@ public static class CollectSceneLayout
         bombCR._Animator = bomb.AddComponent<Animator>();
         GameObject bombGuage = SceneLayouts.Child(bomb, "GuageBomb");
         bombCR._GuageCR = NewGuage(bombGuage, 100f, null);
+        bombCR._GuageCR._ImageGuage.fillAmount = 0f;
         GameObject bombButton = NewButton("ButtonBomb");
         bombButton.transform.SetParent(bomb.transform, false);
         bombCR._Button = bombButton.GetComponent<Button>();
@@ -344,7 +345,9 @@ public static class CollectSceneLayout
     {
         GameObject go = World(null, name, 0, 0, typeof(SpriteRenderer));
         go.layer = LAYER_ITEM;
-        go.AddComponent<BoxCollider2D>().size = new Vector2(0.12f, 0.12f);
+        BoxCollider2D box = go.AddComponent<BoxCollider2D>();
+        box.size = new Vector2(0.12f, 0.12f);
+        box.isTrigger = true;
         go.AddComponent<Animator>().AddEvent("Show", false, 0.3f, "DestroySelf");
         go.AddComponent<DestroySelfController>();
         return go;

@@ -98,6 +98,7 @@ public static class MainSceneLayout
         Main._MainMenu = MainMenu;
 
         Main._Shop = Shop(CanvasT, SC);
+        NewButton(Main._Shop.transform, "ButtonRestore", Main.ButtonPushed_Restore);
 
         Main._PanelRegenerate = Add(CanvasT, "PanelRegenerate");
         NewButton(Main._PanelRegenerate.transform, "ButtonInjectParts", Main.ButtonPushed_InjectParts);

@@ -11,6 +11,15 @@ public static class Program
     {
         string scene = args.Length > 0 ? args[0] : "MainScene";
         Engine.SceneBuilder = SceneLayouts.Build;
+        // A seed given before any other command takes effect before the scene is built.
+        string line = Console.ReadLine();
+        while (line != null && Words(line).Length == 0) line = Console.ReadLine();
+        if (line != null && Words(line)[0] == "seed")
+        {
+            Console.WriteLine("> " + line.Trim());
+            Run(Words(line));
+            line = Console.ReadLine();
+        }
         SceneManager.LoadScene(scene);
         if (Engine.LiveCount == 0)
         {
@@ -18,11 +27,10 @@ public static class Program
             return 1;
         }
         Engine.Frame();
-        string line;
-        while ((line = Console.ReadLine()) != null)
+        for (; line != null; line = Console.ReadLine())
         {
-            string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0 || w[0].StartsWith("#")) continue;
+            string[] w = Words(line);
+            if (w.Length == 0) continue;
             Console.WriteLine("> " + line.Trim());
             try
             {
@@ -33,8 +41,17 @@ public static class Program
                 Console.WriteLine("Bad numbers: " + line);
             }
         }
+        // Leaving the app, as a phone does: the live behaviours hear OnApplicationPause(true).
+        Engine.ApplicationPause(true);
         PlayerPrefs.Save();
         return 0;
+    }
+
+    // A command line's words; none for a blank line or a comment.
+    static string[] Words(string line)
+    {
+        string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+        return w.Length == 0 || w[0].StartsWith("#") ? new string[0] : w;
     }
 
     static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

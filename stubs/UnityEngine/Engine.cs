@@ -180,6 +180,12 @@ namespace UnityEngine
             }
         }
 
+        // What a phone's engine sends the live behaviours when the app leaves the screen.
+        public static void ApplicationPause(bool pause)
+        {
+            foreach (MonoBehaviour mb in Behaviours()) mb.Message("OnApplicationPause", pause);
+        }
+
         public static void Run(float seconds)
         {
             int frames = Math.Max(1, (int)Math.Round(seconds / FrameTime));

@@ -217,13 +217,14 @@ namespace UnityEngine
             return Mathf.Abs(d.x) <= h.x + ContactSlop && Mathf.Abs(d.y) <= h.y + ContactSlop;
         }
 
-        // Pushes the body of collider a out of the fixed collider s along the shallower axis; what it
-        // rests on slows its sliding.
+        // Pushes the body of collider a out of the fixed collider s along the shallower axis, unless its
+        // constraints freeze that axis; what it rests on slows its sliding.
         static void Resolve(Collider2D a, Rigidbody2D body, Collider2D s, float dt)
         {
             Vector2 d = a.Center - s.Center, h = a.HalfSize + s.HalfSize;
             float ox = h.x - Mathf.Abs(d.x), oy = h.y - Mathf.Abs(d.y);
             if (ox <= 0f || oy <= 0f) return;
+            if ((body.constraints & (ox < oy ? RigidbodyConstraints2D.FreezePositionX : RigidbodyConstraints2D.FreezePositionY)) != 0) return;
             Vector3 p = body.transform.position;
             Vector2 v = body.velocity;
             if (ox < oy)

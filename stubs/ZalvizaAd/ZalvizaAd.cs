@@ -1,6 +1,6 @@
 // Stand-in for the ad SDK's ZalvizaAd (DravoLix.AD): no ads are fetched or shown. Load makes the ad
-// ready; Show raises VideoDisplayed, RewardCompleted for a reward unit (a unit id that names a
-// reward), then VideoClosed. With auto reload the ad is ready again after showing.
+// ready; Show logs the kind of ad shown, then raises VideoDisplayed, RewardCompleted for a reward unit
+// (a unit id that names a reward), then VideoClosed. With auto reload the ad is ready again after showing.
 using System;
 
 namespace DravoLix.AD
@@ -54,6 +54,7 @@ namespace DravoLix.AD
                 return;
             }
             IsReady = _AutoReload;
+            UnityEngine.Debug.Log("ZalvizaAd: " + (_Reward ? "reward ad" : "interstitial") + " shown (no picture)");
             VideoDisplayed?.Invoke(this);
             if (_Reward)
                 RewardCompleted?.Invoke(this, string.Empty, 0);
