@@ -139,6 +139,14 @@ public class MainSceneTests
         Assert.Equal(PresentType.Flower, Engine.Find<MainSceneCR>()._PresentItems[(int)PresentType.Flower].PresentType);
         ClickUntil(MainMenuShowing);
         Assert.Equal(500, DC.Love);
+
+        // The app left before the next save point, as a phone pauses it: the present stays given.
+        Engine.ApplicationPause(true);
+        Engine.Reset();
+        DC = DataController.instance;
+        Assert.True(DC.IsFlagIsOn(GameFlag.Gived_Flower));
+        Assert.DoesNotContain(PresentType.Flower, DC.ListPresent);
+        Assert.Equal(500, DC.Love);
     }
 
     [Fact]
@@ -215,27 +223,6 @@ public class MainSceneTests
         ClickUntil(() => Texts("ショップ") && Engine.Find<IAPMenuCR>() != null);
         Press("ButtonRight");
         Assert.Equal(IAPType.AD_Off, Engine.Find<IAPMenuCR>().IAPType);
-    }
-
-    // The app left before the next save point, as a phone pauses it: the present stays given.
-    [Fact]
-    public void PauseSavesThePresentGiven()
-    {
-        DataController DC = OpenedSave();
-        DC.AddPresent(PresentType.Flower);
-        Play();
-        Press("ButtonPresent");
-        Press("ButtonGive");
-        ClickUntil(QuestionShowing);
-        Press("Answer2");
-        ClickUntil(MainMenuShowing);
-        Engine.ApplicationPause(true);
-
-        Engine.Reset();
-        DC = DataController.instance;
-        Assert.True(DC.IsFlagIsOn(GameFlag.Gived_Flower));
-        Assert.DoesNotContain(PresentType.Flower, DC.ListPresent);
-        Assert.Equal(500, DC.Love);
     }
 
     [Fact]
