@@ -2238,6 +2238,7 @@ public class CollectSceneCR : MonoBehaviour,
 		if (_Fukidashi != null && _Fukidashi.FukidashiIsAlive)
 		{
 			_Fukidashi.PageList = TalkData;
+			RandomTalkTimer = 0;
 			return;
 		}
 

@@ -332,7 +332,7 @@ public class DataController : MonoBehaviour
 		this._GameInfo.ListGameFlag = gameInfo.ListGameFlag;
 		this._GameInfo.ListPresent = gameInfo.ListPresent;
 		this._GameInfo.MurderCount = gameInfo.MurderCount;
-		this._GameInfo.GameOveredCount = gameInfo.MurderCount;
+		this._GameInfo.GameOveredCount = gameInfo.GameOveredCount;
 		this._GameInfo.ListTalkStock = gameInfo.ListTalkStock;
 		this._GameInfo.NowGeneratingRegion = gameInfo.NowGeneratingRegion;
 		this._GameInfo.Head = gameInfo.Head;
@@ -358,7 +358,7 @@ public class DataController : MonoBehaviour
 
 	public float SubtractDoorLife(float value)
 	{
-		return this._GameInfo.DoorLife -= value;
+		return this._GameInfo.DoorLife = Constants.FitULLimit_DoorLife(this._GameInfo.DoorLife - value);
 	}
 
 	public float AddToDoorLife(float AddValue)
@@ -956,7 +956,7 @@ public class DataController : MonoBehaviour
 	public float AddtoShield_HP(float AddValue)
 	{
 		GameInfo gameInfo = this._GameInfo;
-		return gameInfo.Shield_HP = gameInfo.Shield_HP + AddValue;
+		return gameInfo.Shield_HP = Constants.FitLimit_Shield_HP(gameInfo.Shield_HP + AddValue);
 	}
 
 	public float Shield_RechargeSpeed

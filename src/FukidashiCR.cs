@@ -78,6 +78,7 @@ public class FukidashiCR : HiddenController
 
 
             this._CurrentPage = 0; // ページも初期化
+            this.Untouchable = false;
 
             this._TextFukidashi.gameObject.SetActive(true);
 

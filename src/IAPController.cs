@@ -310,7 +310,9 @@ public class IAPController : MonoBehaviour
 
             //! 購入済みなので 購入完了処理を行うよ
             PurchaseCompleted(product);
+            return;
         }
+        this._NowPurchaseing = false;
 
         //! HOME シーンへイベント通知
 

@@ -9,7 +9,7 @@ public class ObjectChaser : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        Vector2 pos = Camera.main.WorldToScreenPoint(_TargetObject.transform.localPosition);
+        Vector2 pos = Camera.main.WorldToScreenPoint(_TargetObject.transform.position);
 
         Vector2 localPos;
         RectTransformUtility.ScreenPointToLocalPointInRectangle(_Transform_Canvas, pos, Camera.main, out localPos);

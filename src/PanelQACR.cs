@@ -408,23 +408,23 @@ public class PanelQACR : MonoBehaviour {
     // The click handler captures this per-call copy, so each button reports its own number.
     int Answer = No;
     _Button.onClick.AddListener(() => {
+      _AnswerNo = Answer;
+      if (_SC != null) {
+        _SC.ButtonLong();
+      }
+      // Disabling every child Button stops a second answer from being chosen while the hide
+      // delay runs.
       foreach (Transform child in _VerticalLayouter.transform) {
-        _AnswerNo = Answer;
-        if (_SC != null) {
-          _SC.ButtonLong();
-        }
-        // Disabling every child Button stops a second answer from being chosen while the hide
-        // delay runs.
         Button cbtn = child.gameObject.GetComponent<Button>();
         if (cbtn != null) {
           cbtn.interactable = false;
         }
-        // The hide needs a HiddenController on this same object and runs half a second after the
-        // click.
-        StartCoroutine(DelayMethod(0.5f, () => {
-          this.GetComponent<HiddenController>().Hide();
-        }));
       }
+      // The hide needs a HiddenController on this same object and runs half a second after the
+      // click.
+      StartCoroutine(DelayMethod(0.5f, () => {
+        this.GetComponent<HiddenController>().Hide();
+      }));
     });
     // Passing false keeps the prefab's local position, rotation and scale under the layout instead
     // of its world placement.

@@ -89,7 +89,7 @@ public class SheController : MonoBehaviour
 
 				//頭なら髪も一緒に追加する
 				if (RType == RegionType.Head) {
-						CreateRegion (RegionType.Hair, RegionStatus.Flesh);
+						CreateRegion (RegionType.Hair, RStatus);
 				}
 		}
 

@@ -2929,7 +2929,6 @@ public static class TalkDataList
 
         int randomInt = UnityEngine.Random.Range(0, AllData.Count);
         List<Page> DataList = AllData[randomInt];
-        DataList[DataList.Count - 1] = new Page(DataList[DataList.Count - 1].text, FukidashiEventType.Nothing, FukidashiEventType.MainMenu);
         
         DataController DataC = DataController.instance;
 
@@ -2945,6 +2944,7 @@ public static class TalkDataList
         {
             DataList.Add(new Page("生体細胞のタンクがなぜかいっぱいになってるわ。使うか売るかしたらどうかしら？"));
         }
+        DataList[DataList.Count - 1] = new Page(DataList[DataList.Count - 1].text, FukidashiEventType.Nothing, FukidashiEventType.MainMenu);
 
         return DataList;
     }

@@ -28,8 +28,8 @@ public class ZalvizaCR : MonoBehaviour {
     //! test mode에서 사용
     private bool _TestMode;
     /// <summary>
-    /// The setter stores the flag and, if the interstitial ad object already exists, calls its
-    /// StartTestMode. The reward ad is never touched here.
+    /// The setter stores the flag and, if it is set on and the interstitial ad object already exists,
+    /// calls its StartTestMode. The reward ad is never touched here.
     /// </summary>
     public bool TestMode {
         get {
@@ -37,7 +37,7 @@ public class ZalvizaCR : MonoBehaviour {
         }
         set {
             _TestMode = value;
-            if (m_Ad_Interstatial != null) {
+            if (m_Ad_Interstatial != null && value) {
                 m_Ad_Interstatial.StartTestMode();
             }
         }
@@ -107,11 +107,15 @@ public class ZalvizaCR : MonoBehaviour {
     //! Used ZalvizaLib api
     public void LoadAD_Interstatial(GameObject EventReceiver)
     {
-        // Every call replaces both the receiver and the ad object, and subscribes a fresh set of
-        // handlers to the new ad.
+        // Every call replaces both the receiver and the ad object (releasing the old one), and
+        // subscribes a fresh set of handlers to the new ad.
         _EventReceiver = EventReceiver;
 
+        if (m_Ad_Interstatial != null)
+            m_Ad_Interstatial.Release();
         m_Ad_Interstatial = ZalvizaAd.NewInstance(UnitID_Interstatial);
+        if (_TestMode)
+            m_Ad_Interstatial.StartTestMode();
         
         m_Ad_Interstatial.Load();
         // With auto reload on, a new ad is fetched after each one is used, so IsReady can become
@@ -184,13 +188,15 @@ public class ZalvizaCR : MonoBehaviour {
 
 
     /// <summary>
-    /// Mirrors LoadAD_Interstatial, except that it tags events as Reward and also forwards reward
-    /// completion.
+    /// Mirrors LoadAD_Interstatial, except that it starts no test mode, tags events as Reward and
+    /// also forwards reward completion.
     /// </summary>
     public void LoadAD_Reward(GameObject EventReceiver)
     {
         _EventReceiver = EventReceiver;
 
+        if (m_Ad_Reward != null)
+            m_Ad_Reward.Release();
         m_Ad_Reward = ZalvizaAd.NewInstance(UnitID_Reward);
         m_Ad_Reward.Load();
         m_Ad_Reward.SetAutoReload(true);

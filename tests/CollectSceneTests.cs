@@ -277,6 +277,20 @@ public class CollectSceneTests
         Assert.Equal(sessions[0], sessions[1]);
     }
 
+    // Her random line comes every 30 s; a bubble still up takes the next one once.
+    [Fact]
+    public void HerRandomLineComesOnceAnInterval()
+    {
+        LaterVisit(TestGame.NewSave(8));
+        Engine.Run(31f);
+        var first = Engine.Find<FukidashiCR>().PageList;
+        Engine.Run(30f);
+        var line = Engine.Find<FukidashiCR>().PageList;
+        Assert.NotSame(first, line);
+        Engine.Run(1f);
+        Assert.Same(line, Engine.Find<FukidashiCR>().PageList);
+    }
+
     [Fact]
     public void ThunderOnABossCancelPointCancelsRatherThanHitsItsWeakPoint()
     {

@@ -96,11 +96,45 @@ public class MainSceneTests
         Assert.Equal("Face_Komaru", Monitor._SR_Face.sprite.name);
 
         ClickUntil(QuestionShowing);
+        AudioSource se = Engine.Find<SoundCR>()._Audios[1];
+        se.Played.Clear();
         Press("Answer1");
+        Assert.Single(se.Played, "ButtonLong");
         ClickUntil(() => DC.IsFlagIsOn(GameFlag.OpeningEvent2_End));
         Assert.Equal(100, DC.Love);
         Engine.Run(1f);
         Assert.True(MainMenuShowing());
+    }
+
+    // A question clicked on once it is all shown doesn't lock the next: a click shows it whole.
+    [Fact]
+    public void NextQuestionsTypingIsSkippedByAClick()
+    {
+        OpenedSave();
+        Play();
+        Press("ButtonReset");
+        Shows("初期化されません)");
+        Engine.Click();
+        Engine.Frame();
+        Press("Answer2");
+        ClickUntil(MainMenuShowing);
+        Press("ButtonReset");
+        Engine.Click();
+        Engine.Run(0.2f);
+        Assert.EndsWith("初期化されません)", Engine.Find<PanelQACR>()._FukidashiQuestion._TextFukidashi.text);
+    }
+
+    // Back from collecting with a weak door, her warning comes before the main menu opens.
+    [Fact]
+    public void BackFromCollectingHerWarningComesBeforeTheMainMenu()
+    {
+        DataController DC = OpenedSave();
+        DC.DoorLife = 500;
+        DC.FromCollectScene = true;
+        Play();
+        ClickUntil(() => Said().StartsWith("あ、そういえばドア"));
+        Assert.False(MainMenuShowing());
+        ClickUntil(MainMenuShowing);
     }
 
     [Fact]
