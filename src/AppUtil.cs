@@ -9,7 +9,7 @@ public static class AppUtil
 {
     private static Vector3 TouchPosition = Vector3.zero;
 
-    private static Vector3 PreviousPosition = Vector3.zero;
+    private static Vector3 DeltaPosition = Vector3.zero;
 
     public static TouchInfo GetTouch()
     {
@@ -47,9 +47,9 @@ public static class AppUtil
         if (Input.touchCount > 0)
         {
             Touch t = Input.GetTouch(0);
-            PreviousPosition.x = t.deltaPosition.x;
-            PreviousPosition.y = t.deltaPosition.y;
-            return PreviousPosition;
+            DeltaPosition.x = t.deltaPosition.x;
+            DeltaPosition.y = t.deltaPosition.y;
+            return DeltaPosition;
         }
         else
         {

@@ -264,13 +264,13 @@ public static class Constants
         }
         else
         {
-            GameFlag gamefla = GetGameflagByPresentType(PType);
+            GameFlag gameFlag = GetGameflagByPresentType(PType);
             //履歴が
-            if (!dc.IsFlagIsOn(gamefla))
+            if (!dc.IsFlagIsOn(gameFlag))
             {
                 // ボツオブジェからも引いてみる。
-                GameFlag tgamefla = GetGameFlag_ThrowPresent(PType);
-                if (!dc.IsFlagIsOn(tgamefla))
+                GameFlag throwGameFlag = GetGameFlag_ThrowPresent(PType);
+                if (!dc.IsFlagIsOn(throwGameFlag))
                 {
                     return false;
                 }
@@ -471,7 +471,7 @@ public static class Constants
             case 7: return 150;
             case 8: return 200;
             case 9: return 200;
-            default: return (int)200;
+            default: return 200;
 
         }
     }
@@ -725,9 +725,9 @@ public static class Constants
     {
         if (Popularity < 40) return 0;
         if (Popularity < 200) return 1;
-        if (Popularity < UpgradeValue_Popularity) return 2;
+        if (Popularity < 500) return 2;
         if (Popularity < 900) return 3;
-        if (Popularity < UpgradePrice_Bomb_Buy) return 4;
+        if (Popularity < 1400) return 4;
         if (Popularity < 2000) return 5;
         if (Popularity < 2700) return 6;
         if (Popularity < 3500) return 7;
@@ -895,8 +895,8 @@ public static class Constants
     {
         Dictionary<RegionType, float> dic = new Dictionary<RegionType, float>()
         {
-            { RegionType.Head,UpgradePrice_Safty },
-            { RegionType.Body,UpgradePrice_Shield_Buy},
+            { RegionType.Head,4000 },
+            { RegionType.Body,3000},
             { RegionType.R_Arm,2000 },
             { RegionType.L_Arm,2000 },
             { RegionType.R_Leg,1000 },

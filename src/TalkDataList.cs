@@ -1134,7 +1134,7 @@ public static class TalkDataList
                             DataC.LastTalkCount = 0;
                         }
 
-                        if (Elapsed.TotalMinutes < 3d && DataC.LastTalkCount >= 3)
+                        if (Elapsed.TotalMinutes < TalkIntervalMinutes && DataC.LastTalkCount >= 3)
                         {
                             return new List<Page>{
                                 new Page("・・・zzz"),
@@ -2541,9 +2541,9 @@ public static class TalkDataList
                     return DataList;
                 }
 
-                string Limit = DataC.DonationCount.ToString();
+                string DonationCountText = DataC.DonationCount.ToString();
 
-                DataList.Add(new Page(Limit + "回目の投げ銭よ。ありがとう!", FukidashiEventType.Face_Smile, FukidashiEventType.Nothing));
+                DataList.Add(new Page(DonationCountText + "回目の投げ銭よ。ありがとう!", FukidashiEventType.Face_Smile, FukidashiEventType.Nothing));
                 DataList.Add(new Page("でも本当にもうこれ以上のメッセージはないからね!クレイジーな あ な た !", FukidashiEventType.Face_Teleru, FukidashiEventType.Transition_IAP));
                 
                 return DataList;
