@@ -46,7 +46,6 @@ public class BombCR : MonoBehaviour
     public GuageCR _GuageCR;
     private void Update()
     {
-        DataController dc = DataController.instance;
         _GuageCR.NowValue += _ChargeValuePerSecond * Time.deltaTime;
         if (_GuageCR.NowValue >= _GuageCR.MAX_VALUE)
         {

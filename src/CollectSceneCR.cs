@@ -352,7 +352,7 @@ public class CollectSceneCR : MonoBehaviour,
         _IbukuroSpeed = 1f + IbukuroIntervalSpeed * DataC.Ibukuro_Speed;
         Debug.Log("消化速度 = " + _IbukuroSpeed);
 
-        float IbukuroIntervalRatio = (1) / Constants.UpperLimit_Ibukuro_Ratio;
+        float IbukuroIntervalRatio = 1f / Constants.UpperLimit_Ibukuro_Ratio;
         _IbukuroRatio = 1 + IbukuroIntervalRatio * DataC.Ibukuro_Ratio;
         Debug.Log("消化効率 =" + _IbukuroRatio);
 
@@ -580,11 +580,6 @@ public class CollectSceneCR : MonoBehaviour,
         if (_Gun != null)
         {
             Gun_Action();
-        }
-
-        if (_NoCharactor)
-        {
-            return;
         }
 
         if (_NoCharactor)
@@ -968,7 +963,7 @@ public class CollectSceneCR : MonoBehaviour,
         Vector3 CurrentCharactorPosition = Charactor.transform.localPosition;
         Vector3 MouthPosition = _Mouth.transform.localPosition;
 
-        MouthCR Mouse = _Mouth.GetComponent<MouthCR>();
+        MouthCR Mouth = _Mouth.GetComponent<MouthCR>();
 
         float MouthMinX = MouthPosition.x - 0.22f;
         float MouthMaxX = MouthPosition.x + 0.22f;
@@ -976,7 +971,7 @@ public class CollectSceneCR : MonoBehaviour,
 
         if (CurrentCharactorPosition.x >= MouthMinX && CurrentCharactorPosition.x <= MouthMaxX && CurrentCharactorPosition.y >= MouthMinY)
         {
-            Mouse.Open();
+            Mouth.Open();
         }
         else
         {
@@ -984,11 +979,11 @@ public class CollectSceneCR : MonoBehaviour,
             float OpenRange = 0.35f;
             if (OpenRange >= Distance)
             {
-                Mouse.Open();
+                Mouth.Open();
             }
             else
             {
-                Mouse.Close();
+                Mouth.Close();
             }
 
         }
@@ -1022,7 +1017,7 @@ public class CollectSceneCR : MonoBehaviour,
 
             SpriteRenderer Sprite = Charactor.GetComponent<SpriteRenderer>();
             Sprite.sortingLayerName = "Charactor_Falling";
-            Charactor.layer = 9;
+            Charactor.layer = LayerName.NoCollisionUpsideBase;
 
             StartCoroutine(DelayMethod(0.2f, () =>
             {
@@ -1640,8 +1635,6 @@ public class CollectSceneCR : MonoBehaviour,
 
     public void Thunder(Vector3 Position)
     {
-        var DataC = DataController.instance;
-
         //Explosion On First
         if (_ThunderPower >= Constants.ThunderBig_Value)
         {
@@ -2393,8 +2386,6 @@ public class CollectSceneCR : MonoBehaviour,
 
     public void Gun_Action()
     {
-        var DataC = DataController.instance;
-
         _GunTimer += Time.deltaTime;
         if (_GunFireRate > _GunTimer)
         {
@@ -2483,8 +2474,6 @@ public class CollectSceneCR : MonoBehaviour,
     public void Bomb()
     {
         FlashWhite();
-
-        var DataC = DataController.instance;
 
         foreach (GameObject item in _ListCharactorInScene)
         {
