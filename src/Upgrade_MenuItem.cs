@@ -63,7 +63,7 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     _Guage01.MAX_VALUE = Constants.UpperLimit_DoorLife;
                     _Guage01.SetValueImmediate(Data.DoorLife);
-                    float price = 200;
+                    float price = Constants.Upgradeprice_DoorRepair;
                     _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                 }
                 break;
@@ -71,17 +71,17 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     _Guage01.MAX_VALUE = Constants.UpperLimit_ThunderPowerLevel;
                     _Guage01.SetValueImmediate(Data.ThunderPowerLevel);
-                    float price1 = 200;
+                    float price1 = Constants.UpgradePrice_Thunder_PowerUp;
                     _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
 
                     _Guage02.MAX_VALUE = Constants.UpperLimit_ThunderMoveSpeedLevel;
                     _Guage02.SetValueImmediate(Data.ThunderMoveSpeed);
-                    float price2 = 200;
+                    float price2 = Constants.UpgradePrice_ThunderMoveSpeed;
                     _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price2.ToString();
 
                     _Guage03.MAX_VALUE = Constants.UpperLimit_ThunderChargeSpeedLevel;
                     _Guage03.SetValueImmediate(Data.ThunderChargeSpeed);
-                    float price3 = 200;
+                    float price3 = Constants.UpgradePrice_Thunder_ChargeSpeed;
                     _Button03.transform.Find("TextPrice").GetComponent<Text>().text = price3.ToString();
                 }
                 break;
@@ -89,7 +89,7 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     _Guage01.MAX_VALUE = Constants.UpperLimit_Popularity;
                     _Guage01.SetValueImmediate(Data.Popularity);
-                    float price1 = 1500;
+                    float price1 = Constants.UpgradePrice_Popularity;
                     _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
                     _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
                 }
@@ -98,12 +98,12 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     _Guage01.MAX_VALUE = Constants.UpperLimit_Ibukuro_Speed;
                     _Guage01.SetValueImmediate(Data.Ibukuro_Speed);
-                    float price1 = 100;
+                    float price1 = Constants.UpgradePrice_Ibukuro_Speed;
                     _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
 
                     _Guage02.MAX_VALUE = Constants.UpperLimit_Ibukuro_Ratio;
                     _Guage02.SetValueImmediate(Data.Ibukuro_Ratio);
-                    float price2 = 150;
+                    float price2 = Constants.UpgradePrice_Ibukuro_Ratio;
                     _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price2.ToString();
                 }
                 break;
@@ -111,19 +111,19 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     if (menuType == MenuType.Buy)
                     {
-                        float price = 2000;
+                        float price = Constants.UpgradePrice_Gun_Buy;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                     }
                     else
                     {
                         _Guage01.MAX_VALUE = Constants.UpperLimit_Gun_FireRate;
                         _Guage01.SetValueImmediate(Data.Gun_FireRate);
-                        float price1 = 150;
+                        float price1 = Constants.UpgradePrice_Gun_FireRate;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
 
                         _Guage02.MAX_VALUE = Constants.UpperLimit_Gun_Power;
                         _Guage02.SetValueImmediate(Data.Gun_Power);
-                        float price2 = 150;
+                        float price2 = Constants.UpgradePrice_Gun_Power;
                         _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price2.ToString();
                     }
                 }
@@ -132,21 +132,21 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     if (menuType == MenuType.Buy)
                     {
-                        float price = 1500;
+                        float price = Constants.UpgradePrice_Taberu_Buy;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                     }
                     else
                     {
                         _Guage01.MAX_VALUE = Constants.UpperLimit_Taberu_MoveSpeed;
                         _Guage01.SetValueImmediate(Data.Taberu_MoveSpeed);
-                        float price1 = 100;
+                        float price1 = Constants.UpgradePrice_Taberu_MoveSpeed;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
 
                         _Guage02.MAX_VALUE = Constants.UpperLimit_Taberu_DigestionSpeed;
                         _Guage02.SetValueImmediate(Data.Taberu_DigestionSpeed);
-                        float price2 = 100;
+                        float price2 = Constants.UpgradePrice_Taberu_DigestionSpeed;
                         _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price2.ToString();
-                        float price3 = 1000;
+                        float price3 = Constants.UpgradePrice_Taberu_Predetor;
                         _Button03.transform.Find("TextPrice").GetComponent<Text>().text = price3.ToString();
                         if (Data.Taberu_Predetor == true)
                         {
@@ -163,24 +163,24 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     if (menuType == MenuType.Buy)
                     {
-                        float price = 3000;
+                        float price = Constants.UpgradePrice_Shield_Buy;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                     }
                     else
                     {
                         _Guage01.MAX_VALUE = Constants.UpperLimit_Shield_HP;
                         _Guage01.SetValueImmediate(Data.Shield_HP);
-                        float price1 = 200;
+                        float price1 = Constants.UpgradePrice_Shield_HP;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
 
                         _Guage02.MAX_VALUE = Constants.UpperLimit_Shield_RechargeSpeed;
                         _Guage02.SetValueImmediate(Data.Shield_RechargeSpeed);
-                        float price2 = 200;
+                        float price2 = Constants.UpgradePrice_Shield_RechargeSpeed;
                         _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price2.ToString();
 
                         _Guage03.MAX_VALUE = Constants.UpperLimit_Shield_AttackPower;
                         _Guage03.SetValueImmediate(Data.Shield_AttackPower);
-                        float price3 = 200;
+                        float price3 = Constants.UpgradePrice_Shield_AttackPowerr;
                         _Button03.transform.Find("TextPrice").GetComponent<Text>().text = price3.ToString();
                     }
                 }
@@ -189,26 +189,26 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     if (menuType == MenuType.Buy)
                     {
-                        float price = 1400;
+                        float price = Constants.UpgradePrice_Bomb_Buy;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                     }
                     else
                     {
                         _Guage01.MAX_VALUE = Constants.UpperLimit_Bomb_Power;
                         _Guage01.SetValueImmediate(Data.Bomb_Power);
-                        float price1 = 250;
+                        float price1 = Constants.UpgradePrice_Bomb_Power;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price1.ToString();
 
                         _Guage02.MAX_VALUE = Constants.UpperLimit_Bomb_ChargeSpeed;
                         _Guage02.SetValueImmediate(Data.Bomb_ChargeSpeed);
-                        float price2 = 150;
+                        float price2 = Constants.UpgradePrice_Bomb_ChargeSpeed;
                         _Button02.transform.Find("TextPrice").GetComponent<Text>().text = price2.ToString();
                     }
                 }
                 break;
             case UpgradeType.BossCallingForce:
                 {
-                    float price = 2000;
+                    float price = Constants.UpgradePrice_BossCallForce;
                     _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                     Text uptext01 = _Button01.transform.Find("TextUpgrade").GetComponent<Text>();
                     if (Data.BossCallForce == true)
@@ -225,7 +225,7 @@ public class Upgrade_MenuItem : MenuItemCR
                 break;
             case UpgradeType.MeatToParts:
                 {
-                    int price = 1000;
+                    float price = Constants.UpgradePrice_MeatToParts;
                     _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                     _Guage01.MAX_VALUE = Constants.UpperLimit_Meat;
                     _Guage01.SetValueImmediate(Data.Meat);
@@ -233,7 +233,7 @@ public class Upgrade_MenuItem : MenuItemCR
                 break;
             case UpgradeType.Safty:
                 {
-                    int price = 0;
+                    float price = 0;
                     if (Data.Upgrade_Safty == true)
                     {
                         price = 1000;
@@ -252,14 +252,14 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     if (menuType == MenuType.Tune)
                     {
-                        int price = 1000;
+                        float price = Constants.UpgradePrice_PartsToMeat;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                         _Guage01.MAX_VALUE = Constants.UpperLimit_Meat;
                         _Guage01.SetValueImmediate(Data.Meat);
                     }
                     else
                     {
-                        int price = 300;
+                        float price = Constants.UpgradePrice_Penance;
                         _Button01.transform.Find("TextPrice").GetComponent<Text>().text = price.ToString();
                         _Guage01.MAX_VALUE = Constants.UpperLimit_Penance;
                         _Guage01.SetValueImmediate(Data.Penance);
@@ -434,7 +434,7 @@ public class Upgrade_MenuItem : MenuItemCR
     float Buy_Gun()
     {
         DataController Data = DataController.instance;
-        float price = 2000;
+        float price = Constants.UpgradePrice_Gun_Buy;
         if(Data.Parts < price)
         {
             Debug.Log("お金が足りない");
@@ -465,7 +465,7 @@ public class Upgrade_MenuItem : MenuItemCR
     float Buy_Taberu()
     {
         DataController Data = DataController.instance;
-        float price = 1500;
+        float price = Constants.UpgradePrice_Taberu_Buy;
         if (Data.Parts < price)
         {
             Debug.Log("お金が足りない");
@@ -496,7 +496,7 @@ public class Upgrade_MenuItem : MenuItemCR
     float Buy_Bomb()
     {
         DataController Data = DataController.instance;
-        float price = 1400;
+        float price = Constants.UpgradePrice_Bomb_Buy;
         if (Data.Parts < price)
         {
             Debug.Log("お金が足りない");
@@ -531,11 +531,11 @@ public class Upgrade_MenuItem : MenuItemCR
 
         if (Data.Upgrade_Safty == true)
         {
-            price = 1000;
+            price = Constants.UpgradePrice_Safty_Remove;
         }
         else
         {
-            price = 4000;
+            price = Constants.UpgradePrice_Safty;
         }
 
         if (Data.Parts < price)
@@ -569,15 +569,15 @@ public class Upgrade_MenuItem : MenuItemCR
                     break;
                 }
             }
-            int nextPrice = 0;
+            float nextPrice = 0;
             if (Data.Upgrade_Safty == true)
             {
-                nextPrice = 1000;
+                nextPrice = Constants.UpgradePrice_Safty_Remove;
                 _Button01.transform.Find("TextUpgrade").GetComponent<Text>().text = "とりのぞく";
             }
             else
             {
-                nextPrice = 4000;
+                nextPrice = Constants.UpgradePrice_Safty;
                 _Button01.transform.Find("TextUpgrade").GetComponent<Text>().text = "どうにゅうする";
             }
 
@@ -589,7 +589,7 @@ public class Upgrade_MenuItem : MenuItemCR
     float Buy_BossCallForce()
     {
         DataController Data = DataController.instance;
-        float price = 2000;
+        float price = Constants.UpgradePrice_BossCallForce;
         if (Data.Parts < price)
         {
             Debug.Log("お金が足りない");
@@ -628,7 +628,7 @@ public class Upgrade_MenuItem : MenuItemCR
     float Buy_Shield()
     {
         DataController Data = DataController.instance;
-        float price = 3000;
+        float price = Constants.UpgradePrice_Shield_Buy;
         if (Data.Parts < price)
         {
             Debug.Log("お金が足りない");
@@ -666,10 +666,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Bomb_Power;
                     float upperLimit = Constants.UpperLimit_Bomb_Power;
-                    float price1 = 250;
+                    float price1 = Constants.UpgradePrice_Bomb_Power;
                     if (PreUpgradeCheck(nowParam, upperLimit, price1))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Bomb_Power;
                         Data.AddToBomb_Power(addvalue);
                         _Guage01.NowValue = Data.Bomb_Power;
                         TextValueAppear((int)addvalue, _Guage01.transform);
@@ -681,10 +681,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Bomb_ChargeSpeed;
                     float upperLimit = Constants.UpperLimit_Bomb_ChargeSpeed;
-                    float price2 = 150;
+                    float price2 = Constants.UpgradePrice_Bomb_ChargeSpeed;
                     if (PreUpgradeCheck(nowParam, upperLimit, price2))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Bomb_ChargeSpeed;
                         Data.AddToBomb_ChargeTime(addvalue);
                         _Guage02.NowValue = Data.Bomb_ChargeSpeed;
                         TextValueAppear((int)addvalue, _Guage02.transform);
@@ -706,10 +706,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Shield_HP;
                     float upperLimit = Constants.UpperLimit_Shield_HP;
-                    float price1 = 200;
+                    float price1 = Constants.UpgradePrice_Shield_HP;
                     if (PreUpgradeCheck(nowParam, upperLimit, price1))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Shield_HP;
                         Data.AddtoShield_HP(addvalue);
                         _Guage01.NowValue = Data.Shield_HP;
                         TextValueAppear((int)addvalue, _Guage01.transform);
@@ -721,10 +721,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Shield_RechargeSpeed;
                     float upperLimit = Constants.UpperLimit_Shield_RechargeSpeed;
-                    float price2 = 200;
+                    float price2 = Constants.UpgradePrice_Shield_RechargeSpeed;
                     if (PreUpgradeCheck(nowParam, upperLimit, price2))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Shield_RechargeSpeed;
                         Data.AddToShield_RechargeSpeed(addvalue);
                         _Guage02.NowValue = Data.Shield_RechargeSpeed;
                         TextValueAppear((int)addvalue, _Guage02.transform);
@@ -736,10 +736,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Shield_AttackPower;
                     float upperLimit = Constants.UpperLimit_Shield_AttackPower;
-                    float price3 = 200;
+                    float price3 = Constants.UpgradePrice_Shield_AttackPowerr;
                     if (PreUpgradeCheck(nowParam, upperLimit, price3))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Shield_AttackPower;
                         Data.AddToSShield_AttackPower(addvalue);
                         _Guage03.NowValue = Data.Shield_AttackPower;
                         TextValueAppear((int)addvalue, _Guage03.transform);
@@ -755,7 +755,7 @@ public class Upgrade_MenuItem : MenuItemCR
     {
         DataController Data = DataController.instance;
         float upperLimit = Constants.UpperLimit_DoorLife;
-        float price = 200;
+        float price = Constants.Upgradeprice_DoorRepair;
         if (!PreUpgradeCheck(Data.DoorLife, upperLimit, price))
         {
             return 0;
@@ -778,10 +778,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Gun_FireRate;
                     float upperLimit = Constants.UpperLimit_Gun_FireRate;
-                    float price1 = 150;
+                    float price1 = Constants.UpgradePrice_Gun_FireRate;
                     if (PreUpgradeCheck(nowParam, upperLimit, price1))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Gun_FireRate;
                         Data.AddToGun_FireRate(addvalue);
                         _Guage01.NowValue = Data.Gun_FireRate;
                         TextValueAppear((int)addvalue, _Guage01.transform);
@@ -793,10 +793,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Gun_Power;
                     float upperLimit = Constants.UpperLimit_Gun_Power;
-                    float price2 = 150;
+                    float price2 = Constants.UpgradePrice_Gun_Power;
                     if (PreUpgradeCheck(nowParam, upperLimit, price2))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Gun_Power;
                         Data.AddToGun_Power(addvalue);
                         _Guage02.NowValue = Data.Gun_Power;
                         TextValueAppear((int)addvalue, _Guage02.transform);
@@ -818,10 +818,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Ibukuro_Speed;
                     float upperLimit = Constants.UpperLimit_Ibukuro_Speed;
-                    float price1 = 100;
+                    float price1 = Constants.UpgradePrice_Ibukuro_Speed;
                     if (PreUpgradeCheck(nowParam, upperLimit, price1))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Ibukuro_Speed;
                         Data.AddToIbukuro_Speed(addvalue);
                         _Guage01.NowValue = Data.Ibukuro_Speed;
                         TextValueAppear((int)addvalue, _Guage01.transform);
@@ -833,10 +833,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Ibukuro_Ratio;
                     float upperLimit = Constants.UpperLimit_Ibukuro_Ratio;
-                    float price2 = 150;
+                    float price2 = Constants.UpgradePrice_Ibukuro_Ratio;
                     if (PreUpgradeCheck(nowParam, upperLimit, price2))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Ibukuro_Ratio;
                         Data.AddToIbukuro_Ratio(addvalue);
                         _Guage02.NowValue = Data.Ibukuro_Ratio;
                         TextValueAppear((int)addvalue, _Guage02.transform);
@@ -851,16 +851,16 @@ public class Upgrade_MenuItem : MenuItemCR
     float Tune_Popularity(int ButtonNo)
     {
         DataController Data = DataController.instance;
-        float price = 1500;
+        float price = Constants.UpgradePrice_Popularity;
         switch (ButtonNo)
         {
             case 1:
                 {
                     if(PreUpgradeCheck(Data.Popularity, Constants.UpperLimit_Popularity, price))
                     {
-                        Data.Popularity += 500;
+                        Data.Popularity += Constants.UpgradeValue_Popularity;
                         _Guage01.NowValue = Data.Popularity;
-                        TextValueAppear(500, _Guage01.transform);
+                        TextValueAppear((int)Constants.UpgradeValue_Popularity, _Guage01.transform);
                         return price;
                     }
                     return 0;
@@ -877,9 +877,9 @@ public class Upgrade_MenuItem : MenuItemCR
                         Debug.Log("お金が足りない");
                         return 0;
                     }
-                    Data.Popularity -= 500;
+                    Data.Popularity -= Constants.UpgradeValue_Popularity;
                     _Guage01.NowValue = Data.Popularity;
-                    TextValueAppear(-500, _Guage01.transform);
+                    TextValueAppear(-(int)Constants.UpgradeValue_Popularity, _Guage01.transform);
                     return price;
                 }
         }
@@ -895,11 +895,11 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.ThunderPowerLevel;
                     float upperLimit = Constants.UpperLimit_ThunderPowerLevel;
-                    float price1 = 200;
+                    float price1 = Constants.UpgradePrice_Thunder_PowerUp;
                     bool res = PreUpgradeCheck(nowParam, upperLimit, price1);
                     if (res)
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Thunder_Power;
                         Data.AddToThunderPowerLevel(addvalue);
                         _Guage01.NowValue = Data.ThunderPowerLevel;
                         TextValueAppear((int)addvalue, _Guage01.transform);
@@ -911,11 +911,11 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.ThunderMoveSpeed;
                     float upperLimit = Constants.UpperLimit_ThunderMoveSpeedLevel;
-                    float price2 = 200;
+                    float price2 = Constants.UpgradePrice_ThunderMoveSpeed;
                     bool res = PreUpgradeCheck(nowParam, upperLimit, price2);
                     if (res)
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Thunder_MoveSpeed;
                         Data.AddToThunderMoveSpeed(addvalue);
                         _Guage02.NowValue = Data.ThunderMoveSpeed;
                         TextValueAppear((int)addvalue, _Guage02.transform);
@@ -927,11 +927,11 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.ThunderChargeSpeed;
                     float upperLimit = Constants.UpperLimit_ThunderChargeSpeedLevel;
-                    float price3 = 200;
+                    float price3 = Constants.UpgradePrice_Thunder_ChargeSpeed;
                     bool res = PreUpgradeCheck(nowParam, upperLimit, price3);
                     if (res)
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_ThunderChargeSpeed;
                         Data.AddToThunderChargeSpeed(addvalue);
                         _Guage03.NowValue = Data.ThunderChargeSpeed;
                         TextValueAppear((int)addvalue, _Guage03.transform);
@@ -953,10 +953,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Taberu_MoveSpeed;
                     float upperLimit = Constants.UpperLimit_Taberu_MoveSpeed;
-                    float price1 = 100;
+                    float price1 = Constants.UpgradePrice_Taberu_MoveSpeed;
                     if (PreUpgradeCheck(nowParam, upperLimit, price1))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Taberu_MoveSpeed;
                         Data.AddToTaberu_MoveSpeed(addvalue);
                         _Guage01.NowValue = Data.Taberu_MoveSpeed;
                         TextValueAppear((int)addvalue, _Guage01.transform);
@@ -968,10 +968,10 @@ public class Upgrade_MenuItem : MenuItemCR
                 {
                     float nowParam = Data.Taberu_DigestionSpeed;
                     float upperLimit = Constants.UpperLimit_Taberu_DigestionSpeed;
-                    float price2 = 100;
+                    float price2 = Constants.UpgradePrice_Taberu_DigestionSpeed;
                     if (PreUpgradeCheck(nowParam, upperLimit, price2))
                     {
-                        float addvalue = 1;
+                        float addvalue = Constants.UpgradeValue_Taberu_DigestionSpeed;
                         Data.AddToTaberu_DigestionSpeed(addvalue);
                         _Guage02.NowValue = Data.Taberu_DigestionSpeed;
                         TextValueAppear((int)addvalue, _Guage02.transform);
@@ -981,7 +981,7 @@ public class Upgrade_MenuItem : MenuItemCR
                 break;
             case 3:
                 {
-                    float price3 = 1000;
+                    float price3 = Constants.UpgradePrice_Taberu_Predetor;
                     if(Data.Parts >= price3)
                     {
                         Data.Taberu_Predetor = !Data.Taberu_Predetor;
@@ -1005,15 +1005,15 @@ public class Upgrade_MenuItem : MenuItemCR
     {
         DataController Data = DataController.instance;
         float upperLimit = Constants.UpperLimit_Penance;
-        float price = 300;
+        float price = Constants.UpgradePrice_Penance;
         if (!PreUpgradeCheck(Data.Penance, upperLimit, price))
         {
             return 0;
         }
 
-        Data.AddToPenance(1);
+        Data.AddToPenance((int)Constants.UpgradeValue_Penance);
         _Guage01.NowValue = Data.Penance;
-        TextValueAppear(1, _Guage01.transform);
+        TextValueAppear((int)Constants.UpgradeValue_Penance, _Guage01.transform);
 
         if (Data.Penance >= Constants.UpperLimit_Penance)
         {
@@ -1027,7 +1027,7 @@ public class Upgrade_MenuItem : MenuItemCR
     {
         DataController Data = DataController.instance;
         float Partsupperlimit = Constants.UpperLimit_Parts;
-        float cost = 1000;
+        float cost = Constants.UpgradePrice_MeatToParts;
         if (Data.Meat < cost || Data.Parts >= Partsupperlimit)
         {
             return 0;
@@ -1043,15 +1043,15 @@ public class Upgrade_MenuItem : MenuItemCR
     {
         DataController Data = DataController.instance;
         float upperLimit = Constants.UpperLimit_Meat;
-        float cost = 1000;
+        float cost = Constants.UpgradePrice_PartsToMeat;
         if (!PreUpgradeCheck(Data.Meat, upperLimit, cost))
         {
             return 0;
         }
 
-        Data.AddToMeat(100);
+        Data.AddToMeat(Constants.UpgradeValue_PartsToMeat);
         _Guage01.NowValue = Data.Meat;
-        TextValueAppear(100, _Guage01.transform);
+        TextValueAppear((int)Constants.UpgradeValue_PartsToMeat, _Guage01.transform);
         return cost;
 
     }
