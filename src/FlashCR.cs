@@ -15,8 +15,7 @@ public class FlashCR : MonoBehaviour
 
 	public void ExecuteFlash(FlashCR.FColor TargetColor, Canvas TargetCanvas)
 	{
-		UnityEngine.UI.Image component = base.GetComponent<UnityEngine.UI.Image>();
-		component.color = this._DicColor[TargetColor];
+		base.GetComponent<UnityEngine.UI.Image>().color = this._DicColor[TargetColor];
 		this._Animator.SetInteger("State", 1);
 		base.transform.SetParent(TargetCanvas.transform, false);
 	}

@@ -121,8 +121,7 @@ public class GuageCR : MonoBehaviour
             int divider = (int)MAX_VALUE;
             float raw = _ImageGuage.fillAmount * divider;
             int value = (int)raw;
-            string temp = value + "/" + divider;
-            _TextValue.text = temp;
+            _TextValue.text = value + "/" + divider;
         }
     }
 
@@ -132,8 +131,7 @@ public class GuageCR : MonoBehaviour
         {
             int divider = (int)MAX_VALUE;
             int value = (int)NowValue;
-            string temp = value + "/" + divider;
-            _TextValue.text = temp;
+            _TextValue.text = value + "/" + divider;
         }
     }
 }

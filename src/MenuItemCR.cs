@@ -15,7 +15,7 @@ public class MenuItemCR : MonoBehaviour {
 
   //FlagString
   protected string StringAnimator_Right = "Right";
-  protected string StringAniamtor_Left = "Left";
+  protected string StringAnimator_Left = "Left";
   protected string StringAnimator_Up = "Up";
 
  
@@ -26,7 +26,7 @@ public class MenuItemCR : MonoBehaviour {
     _Animator.SetTrigger(StringAnimator_Right);
   }
   public void Animation_Left() {
-    _Animator.SetTrigger(StringAniamtor_Left);
+    _Animator.SetTrigger(StringAnimator_Left);
   }
   public void Animation_Up() {
     _Animator.SetTrigger(StringAnimator_Up);

@@ -24,11 +24,11 @@ public class PresentCR : MonoBehaviour {
   //メニュー初期化
   private void Start() {
     // Enumの一覧の表示
-    foreach (PresentType _ in Enum.GetValues(typeof(PresentType))) {
-      if (_ == PresentType.Count) {
+    foreach (PresentType PType in Enum.GetValues(typeof(PresentType))) {
+      if (PType == PresentType.Count) {
         continue;
       }
-      ListShowPresent.Add(_);
+      ListShowPresent.Add(PType);
     }
     // If PresentType held only Count, the list would be empty and this index would throw.
     NowMenuItem = GetMenu(ListShowPresent[0]);

@@ -47,21 +47,21 @@ public class Present_MenuItemCR : MenuItemCR {
     Color colorHatena;
     string name;
     string description;
-    string sIamgeName;
+    string imageName;
     bool Interactable;
     Color buttoncolor;
     string buttonmessage;
 
-    var CM = DataController.instance;
+    var DC = DataController.instance;
 
-    List<PresentType> listPresents = CM.ListPresent;
+    List<PresentType> listPresents = DC.ListPresent;
     if (Constants.IsDoneOrOwnPresent(NowType)) {
       isHatena = false;
       colorHatena = new Color (1f, 1f, 1f);
       name        = Constants.GetPresentItemName           (NowType);
       description = Constants.GetPresentItemDescription    (NowType);
 
-      sIamgeName  = Constants.GetPresentItemFileName   (NowType);
+      imageName  = Constants.GetPresentItemFileName   (NowType);
       
 
       if (listPresents.Contains(NowType)) {
@@ -72,9 +72,9 @@ public class Present_MenuItemCR : MenuItemCR {
       } else {
         // The item has been met but is no longer held, so the flag mapped to its type decides
         // between "given" and "disposed".
-        GameFlag fg = Constants.GetGameflagByPresentType(NowType);
+        GameFlag gameFlag = Constants.GetGameflagByPresentType(NowType);
         //プレゼントずみ?
-        if (CM.IsFlagIsOn(fg)) {
+        if (DC.IsFlagIsOn(gameFlag)) {
           Interactable  = false;
           buttoncolor   = new Color (0.69f, 0.69f, 0.69f);
           buttonmessage = "プレゼントずみ";
@@ -95,7 +95,7 @@ public class Present_MenuItemCR : MenuItemCR {
       name        = "???";
       description = "???";
 
-      sIamgeName  = Constants.GetPresentItemFileName   (NowType);
+      imageName  = Constants.GetPresentItemFileName   (NowType);
       Interactable  = false;
       buttoncolor   = new Color (0.69f, 0.69f, 0.69f);
       buttonmessage = "持っていません";
@@ -105,8 +105,7 @@ public class Present_MenuItemCR : MenuItemCR {
     _ImageItem.color = colorHatena;
     _TextTitle.text = name;
     _TextDescription.text = description;
-    Sprite picture = _SpriteAtras.GetSprite(sIamgeName);
-    _ImageItem.sprite = picture;
+    _ImageItem.sprite = _SpriteAtras.GetSprite(imageName);
     _ButtonPresent.interactable = Interactable;
     // The same grey or cyan is applied to both the button's image and its label.
     _ButtonPresent.GetComponent <Image>().color = buttoncolor;

@@ -43,8 +43,7 @@ public class ScrollView_MainSceneCR : MonoBehaviour
 				}
 				float WaitTime = 0.0f;
 				foreach (HiddenController HiddenC in _ButtonHiddenControllers) {
-						float Temp = WaitTime;
-						StartCoroutine (DelayMethod (Temp, () => {
+						StartCoroutine (DelayMethod (WaitTime, () => {
 								HiddenC.Show ();
 						}));
 						WaitTime += _IntervalForButtonAction;
@@ -66,8 +65,7 @@ public class ScrollView_MainSceneCR : MonoBehaviour
 				}
 				float WaitTime = 0.0f;
 				foreach (HiddenController HiddenC in _ButtonHiddenControllers) {
-						float Temp = WaitTime;
-						StartCoroutine (DelayMethod (Temp, () => {
+						StartCoroutine (DelayMethod (WaitTime, () => {
 								HiddenC.Hide ();
 						}));
 						WaitTime += _IntervalForButtonAction;
