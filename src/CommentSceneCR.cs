@@ -105,8 +105,8 @@ public class CommentSceneCR : MonoBehaviour, IRecieveFukidashiEvent
 
         // The integer form of Random.Range excludes the upper bound, so with three lines the index
         // is 0, 1 or 2.
-        int denominator = Random.Range(0, this.ListTalkDataOrg_negirai.Count);
-        ListTalkData.Add(this.ListTalkDataOrg_negirai[denominator]);
+        int index = Random.Range(0, this.ListTalkDataOrg_negirai.Count);
+        ListTalkData.Add(this.ListTalkDataOrg_negirai[index]);
         // The pool is cleared and set to null right after the draw, so this code can run only once
         // per instance; a second pass would fail on Count of null.
         ListTalkDataOrg_negirai.Clear();//用済みなのでメモリ泥棒はやめていただこう
@@ -170,13 +170,13 @@ public class CommentSceneCR : MonoBehaviour, IRecieveFukidashiEvent
 
         {
             // The announced loop number is dc.Loops plus one, so a Loops value of 2 gives "3回目".
-            int loops = (int)dc.Loops + 1;
+            int loops = dc.Loops + 1;
             string buff = "連絡事項はこれくらいかしら・・・？それじゃあさっそく、" + loops + "回目のループを開始します。";
             ListTalkData.Add(new Page(buff));
         }
 
-        int denominator2 = Random.Range(0, this.ListTalkDataOrg_Finish.Count);
-        ListTalkData.Add(this.ListTalkDataOrg_Finish[denominator2]);
+        int index2 = Random.Range(0, this.ListTalkDataOrg_Finish.Count);
+        ListTalkData.Add(this.ListTalkDataOrg_Finish[index2]);
         ListTalkDataOrg_Finish.Clear();//用済みなのでメモリ泥棒はやめていただこう
         ListTalkDataOrg_Finish = null;
 
@@ -189,14 +189,14 @@ public class CommentSceneCR : MonoBehaviour, IRecieveFukidashiEvent
             StartCoroutine(DelayMethod(2f, () =>
             {
                 //吹き出しの生成
-                FukidashiCR prefabFukidashi = GameObject.Instantiate(this.PrefabFukidashi).GetComponent<FukidashiCR>();
+                FukidashiCR fukidashi = GameObject.Instantiate(this.PrefabFukidashi).GetComponent<FukidashiCR>();
                 // The receiver must be this GameObject, or the bubble's page-end and text-update
                 // events would not reach this component.
-                prefabFukidashi._FukidashiEventReceiver = this.gameObject;
-                prefabFukidashi.transform.SetParent(this.Canvas.transform, false);
+                fukidashi._FukidashiEventReceiver = this.gameObject;
+                fukidashi.transform.SetParent(this.Canvas.transform, false);
                 // The bubble receives the ListTalkData reference itself, so the bubble and this
                 // component share one list.
-                prefabFukidashi.PageList = ListTalkData;
+                fukidashi.PageList = ListTalkData;
             }));
         }));
     }

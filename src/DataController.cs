@@ -545,8 +545,7 @@ public class DataController : MonoBehaviour
 
 	public RegionStatus GetRegionStatus(RegionType RType)
 	{
-		RegionType regionType = RType;
-		switch (regionType)
+		switch (RType)
 		{
 		case RegionType.Head:
 			return this._GameInfo.Head;
@@ -567,8 +566,7 @@ public class DataController : MonoBehaviour
 
 	public void SetRegionStatus(RegionType RType, RegionStatus RStatus)
 	{
-		RegionType regionType = RType;
-		switch (regionType)
+		switch (RType)
 		{
 		case RegionType.Head:
 			this._GameInfo.Head = RStatus;
@@ -674,7 +672,7 @@ public class DataController : MonoBehaviour
 	public int AddToPenance(int AddValue)
 	{
 		this._GameInfo.Penance += AddValue;
-		this._GameInfo.Penance = (int)Constants.Fitlimit_Penance((float)this._GameInfo.Penance);
+		this._GameInfo.Penance = (int)Constants.Fitlimit_Penance(this._GameInfo.Penance);
 		return this._GameInfo.Penance;
 	}
 
@@ -808,8 +806,7 @@ public class DataController : MonoBehaviour
 
 	public float AddToTaberu_MoveSpeed(float AddValue)
 	{
-		float taberu_MoveSpeed = this._GameInfo.Taberu_MoveSpeed;
-		float num = taberu_MoveSpeed + AddValue;
+		float num = this._GameInfo.Taberu_MoveSpeed + AddValue;
 		num = Constants.FitLimit_Taberu_MoveSpeed(num);
 		this._GameInfo.Taberu_MoveSpeed = num;
 		return num;
@@ -830,8 +827,7 @@ public class DataController : MonoBehaviour
 
 	public float AddToTaberu_DigestionSpeed(float AddValue)
 	{
-		float taberu_DigestionSpeed = this._GameInfo.Taberu_DigestionSpeed;
-		float num = taberu_DigestionSpeed + AddValue;
+		float num = this._GameInfo.Taberu_DigestionSpeed + AddValue;
 		num = Constants.FitLimit_Taberu_DigestionSpeed(num);
 		this._GameInfo.Taberu_DigestionSpeed = num;
 		return num;
@@ -876,10 +872,7 @@ public class DataController : MonoBehaviour
 
 	public float AddToBomb_Power(float AddValue)
 	{
-		GameInfo gameInfo = this._GameInfo;
-		float num = gameInfo.Bomb_Power;
-		float num2 = gameInfo.Bomb_Power = num + AddValue;
-		this.Bomb_Power = num2;
+		this.Bomb_Power = this._GameInfo.Bomb_Power + AddValue;
 		return this.Bomb_Power;
 	}
 
@@ -898,9 +891,7 @@ public class DataController : MonoBehaviour
 
 	public float AddToBomb_ChargeTime(float AddValue)
 	{
-		float num;
-		this.Bomb_ChargeSpeed = (num = this.Bomb_ChargeSpeed + AddValue);
-		this.Bomb_ChargeSpeed = num;
+		this.Bomb_ChargeSpeed = this.Bomb_ChargeSpeed + AddValue;
 		return this.Bomb_ChargeSpeed;
 	}
 
@@ -955,8 +946,7 @@ public class DataController : MonoBehaviour
 
 	public float AddtoShield_HP(float AddValue)
 	{
-		GameInfo gameInfo = this._GameInfo;
-		return gameInfo.Shield_HP = Constants.FitLimit_Shield_HP(gameInfo.Shield_HP + AddValue);
+		return this._GameInfo.Shield_HP = Constants.FitLimit_Shield_HP(this._GameInfo.Shield_HP + AddValue);
 	}
 
 	public float Shield_RechargeSpeed
@@ -974,9 +964,7 @@ public class DataController : MonoBehaviour
 
 	public float AddToShield_RechargeSpeed(float AddValue)
 	{
-		float num;
-		this.Shield_RechargeSpeed = (num = this.Shield_RechargeSpeed + AddValue);
-		this.Shield_RechargeSpeed = num;
+		this.Shield_RechargeSpeed = this.Shield_RechargeSpeed + AddValue;
 		return this.Shield_RechargeSpeed;
 	}
 
@@ -995,9 +983,7 @@ public class DataController : MonoBehaviour
 
 	public float AddToSShield_AttackPower(float AddValue)
 	{
-		float num;
-		this.Shield_AttackPower = (num = this.Shield_AttackPower + AddValue);
-		this.Shield_AttackPower = num;
+		this.Shield_AttackPower = this.Shield_AttackPower + AddValue;
 		return this.Shield_AttackPower;
 	}
 

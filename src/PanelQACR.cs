@@ -400,7 +400,7 @@ public class PanelQACR : MonoBehaviour {
   public void CreateFukidashiButton(string StringText,int No) {
     // The button is created without a parent and attached to the layout only at the end, after its
     // text, number and click handler are set.
-    GameObject _FukidashiButton = GameObject.Instantiate(_PrefabFukidashiButton) as GameObject;
+    GameObject _FukidashiButton = GameObject.Instantiate(_PrefabFukidashiButton);
     FukidashiButtonCR FB = _FukidashiButton.GetComponent<FukidashiButtonCR>();
     FB.TextMain = StringText;
     FB.MyNo = No;

@@ -76,8 +76,7 @@ public class UpgradeCR : MonoBehaviour
 
         // DoorRepair has value 0, so the first right press moves to Thunder and the first left
         // press wraps to PartsToMeat_Penance.
-        var Type = UpgradeType.DoorRepair;
-        _NowItem = GetMenuItem(Type);
+        _NowItem = GetMenuItem(UpgradeType.DoorRepair);
         _NowItem.transform.SetParent(this.transform, false);
         // The first card enters with the same animation a right-button press gives a new card.
         _NowItem.Animation_Right();
@@ -113,11 +112,10 @@ public class UpgradeCR : MonoBehaviour
         // Enum arithmetic on the underlying int. Example: PartsToMeat_Penance (11) + 1 = Count
         // (12), which the check below turns into DoorRepair (0).
         NowType = NowType + 1;
-        var UpgradeType = (UpgradeType)System.Enum.ToObject(typeof(UpgradeType), NowType );
+        var UpgradeType = NowType;
         if (UpgradeType == UpgradeType.Count)
         {
-            var Type = (UpgradeType)System.Enum.ToObject(typeof(UpgradeType), 0);
-            UpgradeType = Type;
+            UpgradeType = UpgradeType.DoorRepair;
         }
         // The outgoing card leaves with Animation_Left and the incoming one enters with
         // Animation_Right. ButtonPushed_L uses the mirror image of this pair.
@@ -147,9 +145,9 @@ public class UpgradeCR : MonoBehaviour
         NowType = NowType - 1;
         if(NowType < 0)
         {
-            NowType = (UpgradeType)System.Enum.ToObject(typeof(UpgradeType), UpgradeType.Count) -1;
+            NowType = UpgradeType.Count - 1;
         }
-        var NextType = (UpgradeType)System.Enum.ToObject(typeof(UpgradeType), NowType);
+        var NextType = NowType;
         // These animations are reversed from ButtonPushed_R, so cards slide the opposite way.
         _NowItem.Animation_Right();
         _NowItem = null;
